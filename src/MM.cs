@@ -702,6 +702,18 @@ namespace WindowsFormsApplication1
             }
         }
 
+        public static ComplexNumber[] Mult(ComplexNumber[] Vector1, double NumberToMult)
+        {
+            //this returns the multiple of a vector and a real valued number
+            int countRow = Vector1.Length;
+            ComplexNumber[] OutArray = new ComplexNumber[countRow];
+            for (int i = 0; i < countRow; i++)
+            {
+                OutArray[i] = Vector1[i] * NumberToMult;
+            }
+            return OutArray;
+        }
+
         public static ComplexNumber[] Mult(ComplexNumber[] Vector1, int NumberToMult) 
         {
             //this returns the multiple of a vector and an integer  number

@@ -1,4 +1,3 @@
-using LinearAlgebra;
 using System;
 using System.Windows.Forms;
 using System.IO;

@@ -253,9 +253,10 @@ namespace WindowsFormsApplication1
                 // waist_Location 0, r0 equals waist_Radius. The zero-waist check above keeps this
                 // from dividing by zero.
                 double r0 = waist_Radius * System.Math.Sqrt(1.0 + System.Math.Pow((Wavelength * waist_Location / (Math.PI * System.Math.Pow(waist_Radius, 2.0) * Silica_Index.Re)), 2.0));
-                // This is the peak amplitude for the given power, sqrt(2*Impedance*P/(pi*r0^2)).
+                // This is the peak amplitude for the given power, sqrt(4*Impedance*P/(pi*r0^2)),
+                // since the irradiance |E|^2/(2*Impedance) integrates to P over the spot.
                 // Amplitude therefore scales as the square root of Impedance times power.
-                double b = System.Math.Sqrt(2.0 * Impedance * power / (Math.PI * System.Math.Pow(r0, 2.0)));
+                double b = System.Math.Sqrt(4.0 * Impedance * power / (Math.PI * System.Math.Pow(r0, 2.0)));
                 // This is the squared distance from the spot centre over r0^2. The polar point is
                 // converted to x = r*cos(phi), y = r*sin(phi). The field falls to 1/e at a
                 // distance of r0.

@@ -1,4 +1,3 @@
-using LinearAlgebra;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

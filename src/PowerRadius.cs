@@ -1,0 +1,122 @@
+using System;
+using System.Windows.Forms;
+
+namespace WindowsFormsApplication1
+{
+  /// <summary>
+  /// Power radius dialog: whether powers are taken within a manual radius, and that radius in metres.
+  /// </summary>
+  public partial class PowerRadius : Form
+  {
+    public PowerRadius( bool manual, double radius )
+    {
+      InitializeComponent();
+      radioButton_Yes.Checked = manual;
+      radioButton_No.Checked = !manual;
+      textBox_maxRadius.Text = radius.ToString( "R" );
+    }
+
+    private void InitializeComponent()
+    {
+      this.groupBox1 = new System.Windows.Forms.GroupBox();
+      this.radioButton_Yes = new System.Windows.Forms.RadioButton();
+      this.radioButton_No = new System.Windows.Forms.RadioButton();
+      this.label1 = new System.Windows.Forms.Label();
+      this.textBox_maxRadius = new System.Windows.Forms.TextBox();
+      this.button_OK = new System.Windows.Forms.Button();
+      this.button_Cancel = new System.Windows.Forms.Button();
+      this.groupBox1.SuspendLayout();
+      this.SuspendLayout();
+      // 
+      // groupBox1
+      // 
+      this.groupBox1.Controls.Add( this.radioButton_Yes );
+      this.groupBox1.Controls.Add( this.radioButton_No );
+      this.groupBox1.Location = new System.Drawing.Point( 12, 12 );
+      this.groupBox1.Name = "groupBox1";
+      this.groupBox1.Size = new System.Drawing.Size( 316, 45 );
+      this.groupBox1.TabIndex = 0;
+      this.groupBox1.TabStop = false;
+      this.groupBox1.Text = "Manual radius for power calculations";
+      // 
+      // radioButton_Yes
+      // 
+      this.radioButton_Yes.AutoSize = true;
+      this.radioButton_Yes.Location = new System.Drawing.Point( 10, 19 );
+      this.radioButton_Yes.Name = "radioButton_Yes";
+      this.radioButton_Yes.Size = new System.Drawing.Size( 43, 17 );
+      this.radioButton_Yes.TabIndex = 0;
+      this.radioButton_Yes.Text = "Yes";
+      // 
+      // radioButton_No
+      // 
+      this.radioButton_No.AutoSize = true;
+      this.radioButton_No.Location = new System.Drawing.Point( 70, 19 );
+      this.radioButton_No.Name = "radioButton_No";
+      this.radioButton_No.Size = new System.Drawing.Size( 36, 17 );
+      this.radioButton_No.TabIndex = 1;
+      this.radioButton_No.Text = "No";
+      // 
+      // label1
+      // 
+      this.label1.AutoSize = true;
+      this.label1.Location = new System.Drawing.Point( 12, 72 );
+      this.label1.Name = "label1";
+      this.label1.Text = "Maximum radius (m)";
+      // 
+      // textBox_maxRadius
+      // 
+      this.textBox_maxRadius.Location = new System.Drawing.Point( 208, 69 );
+      this.textBox_maxRadius.Name = "textBox_maxRadius";
+      this.textBox_maxRadius.Size = new System.Drawing.Size( 120, 20 );
+      this.textBox_maxRadius.TabIndex = 1;
+      // 
+      // button_OK
+      // 
+      this.button_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
+      this.button_OK.Location = new System.Drawing.Point( 172, 103 );
+      this.button_OK.Name = "button_OK";
+      this.button_OK.Size = new System.Drawing.Size( 75, 23 );
+      this.button_OK.TabIndex = 2;
+      this.button_OK.Text = "OK";
+      // 
+      // button_Cancel
+      // 
+      this.button_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+      this.button_Cancel.Location = new System.Drawing.Point( 253, 103 );
+      this.button_Cancel.Name = "button_Cancel";
+      this.button_Cancel.Size = new System.Drawing.Size( 75, 23 );
+      this.button_Cancel.TabIndex = 3;
+      this.button_Cancel.Text = "Cancel";
+      // 
+      // PowerRadius
+      // 
+      this.AcceptButton = this.button_OK;
+      this.CancelButton = this.button_Cancel;
+      this.ClientSize = new System.Drawing.Size( 340, 138 );
+      this.Controls.Add( this.groupBox1 );
+      this.Controls.Add( this.label1 );
+      this.Controls.Add( this.textBox_maxRadius );
+      this.Controls.Add( this.button_OK );
+      this.Controls.Add( this.button_Cancel );
+      this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+      this.MaximizeBox = false;
+      this.MinimizeBox = false;
+      this.Name = "PowerRadius";
+      this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+      this.Text = "Radius for Power Calculations";
+      this.groupBox1.ResumeLayout( false );
+      this.groupBox1.PerformLayout();
+      this.ResumeLayout( false );
+      this.PerformLayout();
+    }
+
+    private System.Windows.Forms.GroupBox groupBox1;
+    public System.Windows.Forms.RadioButton radioButton_Yes;
+    private System.Windows.Forms.RadioButton radioButton_No;
+    private System.Windows.Forms.Label label1;
+    public System.Windows.Forms.TextBox textBox_maxRadius;
+    private System.Windows.Forms.Button button_OK;
+    private System.Windows.Forms.Button button_Cancel;
+  }
+}
