@@ -54,11 +54,36 @@ namespace WindowsFormsApplication1.Tests
     {
       answers.Enqueue( f =>
       {
-        Assert.IsType<T>( f );
+        Assert.IsAssignableFrom<T>( f );
         fill( (T)f );
         f.DialogResult = result;
       } );
       return this;
+    }
+
+    /// <summary>
+    /// Queues the answer to the next file dialog: the path is typed as the file name and the
+    /// dialog's Open or Save button pressed.
+    /// </summary>
+    public Ui ThenFile( string path )
+    {
+      answers.Enqueue( f =>
+      {
+        object dialog = Private( f, "owner" );
+        ( (ComboBox)Private( dialog, "fileNameComboBox" ) ).Text = path;
+        ( (Button)Private( dialog, "openSaveButton" ) ).PerformClick();
+      } );
+      return this;
+    }
+
+    private static object Private( object o, string name )
+    {
+      for ( Type t = o.GetType(); t != null; t = t.BaseType )
+      {
+        var field = t.GetField( name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance );
+        if ( field != null ) return field.GetValue( o );
+      }
+      throw new MissingFieldException( o.GetType().Name, name );
     }
 
     public Ui Click( ToolStripItem item ) { item.PerformClick(); Pump(); return this; }
@@ -86,6 +111,30 @@ namespace WindowsFormsApplication1.Tests
     {
       Click( Window.button_Propagate );
       WaitFor( () => Window.label_Status.Text == "Done" );
+    }
+
+    /// <summary>
+    /// The index map's real part at (x, y) metres, from the grid of generateGainAndIndexFiles.
+    /// </summary>
+    public double IndexAt( double x, double y )
+    {
+      int R = Window.RadialVectorLen;
+      double delta = Window.RadialVector[2] - Window.RadialVector[1];
+      return Window.IndexMatrixCartesian[(int)Math.Round( x / delta ) + R - 1, (int)Math.Round( y / delta ) + R - 1].Re;
+    }
+
+    /// <summary>
+    /// The pictures a dialog shows, as the timer finds it.
+    /// </summary>
+    public static System.Drawing.Image[] Pictures( Control form )
+    {
+      var found = new List<System.Drawing.Image>();
+      foreach ( Control c in form.Controls )
+      {
+        if ( c is PictureBox box && box.Visible && box.Image != null ) found.Add( box.Image );
+        found.AddRange( Pictures( c ) );
+      }
+      return found.ToArray();
     }
 
     public void Pump()
@@ -116,8 +165,7 @@ namespace WindowsFormsApplication1.Tests
 
     private static string MessageText( Form box )
     {
-      var field = box.GetType().GetField( "msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance );
-      return field == null ? "" : field.GetValue( box ) as string;
+      return Private( box, "msgbox_text" ) as string;
     }
 
     public void Dispose()
