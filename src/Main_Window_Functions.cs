@@ -382,6 +382,7 @@ namespace WindowsFormsApplication1
                         DrawInputImage();
                         clearOutput();
                         ProjectSaved = false;
+                        displayTextOnMainWindow();
                         }
                     catch (System.FormatException ex)
                         {

@@ -109,6 +109,7 @@ namespace WindowsFormsApplication1.Tests
     /// </summary>
     public void Propagate()
     {
+      Window.label_Status.Text = "";
       Click( Window.button_Propagate );
       WaitFor( () => Window.label_Status.Text == "Done" );
     }
