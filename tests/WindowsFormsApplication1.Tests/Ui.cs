@@ -24,6 +24,15 @@ namespace WindowsFormsApplication1.Tests
     private readonly HashSet<Form> seen = new HashSet<Form>();
     private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
 
+    static Ui()
+    {
+      // Mono plays the end-of-run beep through ALSA; with no sound card its player thread spins
+      // for ever, so the tests send it to ALSA's null device.
+      string conf = System.IO.Path.Combine( System.IO.Path.GetTempPath(), "alsa-null.conf" );
+      System.IO.File.WriteAllText( conf, "</usr/share/alsa/alsa.conf>\npcm.!default { type null }\n" );
+      Environment.SetEnvironmentVariable( "ALSA_CONFIG_PATH", conf );
+    }
+
     public static void Run( Action<Ui> body )
     {
       Exception error = null;
