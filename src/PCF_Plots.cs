@@ -25,29 +25,8 @@ namespace WindowsFormsApplication1
         Veff[i] = MC.findVforPCF( wavelength, coreRadius, MC.findNAforPCF( nSilica, nFSM[i] ) );
       }
 
-      pictureBox_nFSM.Image = plot( nFSM );
-      pictureBox_Veff.Image = plot( Veff );
-    }
-
-    /// <summary>
-    /// The data on a white bitmap, on a logarithmic pitch/wavelength axis from 1 to 10.
-    /// </summary>
-    private Bitmap plot( double[] data )
-    {
-      double Ymin = data[0];
-      double Ymax = data[0];
-      foreach ( double y in data )
-      {
-        Ymin = Math.Min( Ymin, y );
-        Ymax = Math.Max( Ymax, y );
-      }
-      if ( Ymax <= Ymin ) Ymax = Ymin + 1;
-
-      Bitmap image = new Bitmap( 480, 260 );
-      using ( Graphics g = Graphics.FromImage( image ) )
-        g.Clear( Color.White );
-      new DrawImage().drawPlot( data, data.Length, 60, 15, 400, 200, 1, Color.Blue, ref image, Ymax, Ymin, 10, 1, true );
-      return image;
+      pictureBox_nFSM.Image = peak_I_versus_distance.plot( nFSM, 1, 10, true );
+      pictureBox_Veff.Image = peak_I_versus_distance.plot( Veff, 1, 10, true );
     }
 
     private void InitializeComponent()

@@ -14,9 +14,9 @@ namespace WindowsFormsApplication1
     {
       InitializeComponent();
 
-      pictureBox_On_Axis.Image = plot( onAxis, Z );
-      pictureBox_Input.Image = plot( inVsRadius, maxRadius );
-      pictureBox_Output.Image = plot( outVsRadius, maxRadius );
+      pictureBox_On_Axis.Image = plot( onAxis, 0, Z, false );
+      pictureBox_Input.Image = plot( inVsRadius, 0, maxRadius, false );
+      pictureBox_Output.Image = plot( outVsRadius, 0, maxRadius, false );
 
       label4.Visible = recordProfile;
       pictureBox_Profile.Visible = recordProfile;
@@ -28,9 +28,9 @@ namespace WindowsFormsApplication1
     }
 
     /// <summary>
-    /// The data on a white bitmap, on a linear axis from 0 to Xmax.
+    /// The data on a white bitmap, against an axis from Xmin to Xmax (one decade when logPlot).
     /// </summary>
-    private Bitmap plot( double[] data, double Xmax )
+    internal static Bitmap plot( double[] data, double Xmin, double Xmax, bool logPlot )
     {
       double Ymin = data[0];
       double Ymax = data[0];
@@ -44,7 +44,7 @@ namespace WindowsFormsApplication1
       Bitmap image = new Bitmap( 480, 260 );
       using ( Graphics g = Graphics.FromImage( image ) )
         g.Clear( Color.White );
-      new DrawImage().drawPlot( data, data.Length, 60, 15, 400, 200, 1, Color.Blue, ref image, Ymax, Ymin, Xmax, 0, false );
+      new DrawImage().drawPlot( data, data.Length, 60, 15, 400, 200, 1, Color.Blue, ref image, Ymax, Ymin, Xmax, Xmin, logPlot );
       return image;
     }
 

@@ -42,6 +42,7 @@ namespace WindowsFormsApplication1.Tests
         catch ( Exception e ) { error = e; }
       } );
       thread.SetApartmentState( ApartmentState.STA );
+      thread.IsBackground = true;
       thread.Start();
       if ( !thread.Join( TimeSpan.FromMinutes( 4 ) ) ) throw new TimeoutException( "The window did not finish." );
       if ( error != null ) ExceptionDispatchInfo.Capture( error ).Throw();
