@@ -153,7 +153,6 @@ namespace WindowsFormsApplication1
 
             Z = CalculateZandDeltaZ(Z, Delta_z);
             DrawImages();
-            findRefIndex();
             displayTextOnMainWindow();
             statusInfo("", Color.White, Color.PowderBlue);
             ProjectSaved = true;
