@@ -56,7 +56,7 @@ namespace WindowsFormsApplication1
                             Bend_Radius = double.Parse(foundNumber);
                             break;
                         case "Impedance":
-                            Impedance = int.Parse(foundNumber);
+                            Impedance = double.Parse(foundNumber);
                             break;
                         case "Rect_Width":
                             Rect_Width = double.Parse(foundNumber);

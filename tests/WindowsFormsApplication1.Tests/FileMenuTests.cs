@@ -22,6 +22,7 @@ namespace WindowsFormsApplication1.Tests
       Ui.Run( ui =>
       {
         Main_Window w = ui.Window;
+        ui.Then<Initial_Values>( d => d.textBox_impedance.Text = "376.73" ).Click( w.step1ToolStripMenuItem );
         ui.Then<CircularWaveguide>( d => d.textBox_Radius_of_Cores_Ring_0.Text = "4e-6" ).Click( w.circularToolStripMenuItem );
         ui.Propagate();
         ComplexNumber output = w.OutputField[3, 7];
@@ -29,12 +30,13 @@ namespace WindowsFormsApplication1.Tests
         Assert.True( w.ProjectSaved );
         Assert.True( File.Exists( Path.Combine( dir, "fibre.ogx" ) ) && File.Exists( Path.Combine( dir, "fibre.pgx" ) ) );
 
-        ui.Then<Initial_Values>( d => d.textBox_wavelength.Text = "1.3e-6" ).Click( w.step1ToolStripMenuItem );
+        ui.Then<Initial_Values>( d => { d.textBox_wavelength.Text = "1.3e-6"; d.textBox_impedance.Text = "377"; } ).Click( w.step1ToolStripMenuItem );
         ui.Then<CircularWaveguide>( d => d.textBox_Radius_of_Cores_Ring_0.Text = "6e-6" ).Click( w.circularToolStripMenuItem );
         ui.Messages.Clear();
         ui.ThenFile( Path.Combine( dir, "fibre.txt" ) ).Click( w.openToolStripMenuItem );
         Assert.Contains( ui.Messages, m => m.StartsWith( "Confirm" ) );
         Assert.Equal( 1.064e-6, w.Wavelength );
+        Assert.Equal( 376.73, w.Impedance );
         Assert.Equal( 4e-6, w.Core_Radius[0] );
         Assert.Equal( "1.064E-6", w.label_wavelength.Text );
         Assert.Equal( output, w.OutputField[3, 7] );
