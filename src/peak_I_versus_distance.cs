@@ -14,7 +14,12 @@ namespace WindowsFormsApplication1
     {
       InitializeComponent();
 
-      pictureBox_On_Axis.Image = plot( onAxis, 0, Z, false );
+      // Propagation records sample k at k * onAxisSteps * deltaZ, at most 201 of them; the
+      // entries after the last recorded one are zero or left from an earlier, longer run.
+      int samples = (int)Math.Min( 201, Math.Round( Z / ( deltaZ * onAxisSteps ) ) + 1 );
+      double[] recorded = new double[samples];
+      Array.Copy( onAxis, recorded, samples );
+      pictureBox_On_Axis.Image = plot( recorded, 0, ( samples - 1 ) * onAxisSteps * deltaZ, false );
       pictureBox_Input.Image = plot( inVsRadius, 0, maxRadius, false );
       pictureBox_Output.Image = plot( outVsRadius, 0, maxRadius, false );
 
@@ -22,8 +27,14 @@ namespace WindowsFormsApplication1
       pictureBox_Profile.Visible = recordProfile;
       if ( recordProfile )
       {
-        double max = MM.Max( ref beamProfile );
-        pictureBox_Profile.Image = new DrawImage().DrawMatrix( ref beamProfile, "", 0, max * threshold, displayType, 1, linear );
+        // DrawMatrix draws a square matrix, so each of its columns takes the nearest recorded one.
+        int columns = beamProfile.GetLength( 1 );
+        double[,] profile = new double[beamProfile.GetLength( 0 ), columns];
+        for ( int i = 0; i < profile.GetLength( 0 ); i++ )
+          for ( int j = 0; j < columns; j++ )
+            profile[i, j] = beamProfile[i, (int)Math.Round( j * ( samples - 1 ) / ( columns - 1.0 ) )];
+        double max = MM.Max( ref profile );
+        pictureBox_Profile.Image = new DrawImage().DrawMatrix( ref profile, "", 0, max * threshold, displayType, 1, linear );
       }
     }
 

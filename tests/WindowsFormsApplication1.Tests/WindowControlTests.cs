@@ -24,9 +24,16 @@ namespace WindowsFormsApplication1.Tests
       {
         Assert.False( ui.Window.button_Peak_I.Enabled );
         ui.Propagate();
-        int pictures = 0;
-        ui.Then<peak_I_versus_distance>( d => pictures = Ui.Pictures( d ).Length ).Click( ui.Window.button_Peak_I );
-        Assert.Equal( 4, pictures );
+        Image[] pictures = null;
+        ui.Then<peak_I_versus_distance>( d => pictures = Ui.Pictures( d ) ).Click( ui.Window.button_Peak_I );
+        Assert.Equal( 4, pictures.Length );
+        // The 100 steps give 101 samples over 0..Z: near Z the curve stays above the zero line
+        // (row 215) and the profile is drawn on the axis (column 100) as well as off it.
+        Bitmap onAxis = (Bitmap)pictures[0], profile = (Bitmap)pictures[3];
+        int top = 0;
+        while ( onAxis.GetPixel( 440, top ).ToArgb() != Color.Blue.ToArgb() ) top++;
+        Assert.True( top < 200 );
+        Assert.NotEqual( profile.GetPixel( 0, 190 ), profile.GetPixel( 100, 190 ) );
         Assert.True( ui.Window.button_Propagate.Enabled );
       } );
     }
