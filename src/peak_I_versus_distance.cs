@@ -30,9 +30,11 @@ namespace WindowsFormsApplication1
         // DrawMatrix draws a square matrix, so each of its columns takes the nearest recorded one.
         int columns = beamProfile.GetLength( 1 );
         double[,] profile = new double[beamProfile.GetLength( 0 ), columns];
-        for ( int i = 0; i < profile.GetLength( 0 ); i++ )
-          for ( int j = 0; j < columns; j++ )
-            profile[i, j] = beamProfile[i, (int)Math.Round( j * ( samples - 1 ) / ( columns - 1.0 ) )];
+        for ( int j = 0; j < columns; j++ )
+        {
+          double[] column = MM.ColumnOf( ref beamProfile, (int)Math.Round( j * ( samples - 1 ) / ( columns - 1.0 ) ) );
+          MM.InsertColumn( ref profile, ref column, j );
+        }
         double max = MM.Max( ref profile );
         pictureBox_Profile.Image = new DrawImage().DrawMatrix( ref profile, "", 0, max * threshold, displayType, 1, linear );
       }
