@@ -11,10 +11,10 @@ namespace WindowsFormsApplication1
             int n = XYconvertedImage.GetLength(0);
 
             //calculates new image size based on Scale of image
-            int increment = (Scale * (n - 1)) / 200;
+            int increment = Math.Max(1, (Scale * (n - 1)) / 200);
             // Sample every increment-th row and column so the output is roughly Scale*n/200 pixels
             // wide. Example: n=401, Scale=100 gives increment=200 and size=3. If Scale*(n-1) is
-            // below 200, increment is 0 and this division throws.
+            // below 200, every cell is drawn.
             int size = ((n - 1) / increment) + 1;
 
             Bitmap imageBox = new Bitmap(size, size);
@@ -44,11 +44,10 @@ namespace WindowsFormsApplication1
                         // initial transparent black.
                         if (Double.IsInfinity(I) || Double.IsNaN(I)) continue;
 
-                        // Math.Abs folds values below Imin back into positive fractions, so they
-                        // are brightened rather than clamped to zero. Example: Imin=0, Imax=10,
-                        // I=5 gives 0.5.
-                        temp_I = Math.Abs((I - Imin) / I_range);
-                        if (!linearIntensity)
+                        // Values below Imin give negative fractions, clamped to zero below.
+                        // Example: Imin=0, Imax=10, I=5 gives 0.5.
+                        temp_I = (I - Imin) / I_range;
+                        if (!linearIntensity && temp_I > 0)
                         {
                             // In nonlinear mode the square root lifts dim values. For example 0.25
                             // becomes 0.5. It is applied before clamping, so values above 1 stay
@@ -109,9 +108,9 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// Axis labels and tick positions use fixed pixel offsets such as 200, 215 and 400. They
-        /// only line up when boxHeight is about 200 and boxWidth about 400. Ymax must exceed Ymin,
-        /// and Xmax must exceed Xmin in linear mode, otherwise Log10 gets zero or a negative
-        /// number.
+        /// only line up when boxHeight is about 200 and boxWidth about 400. Flat data (Ymax equal
+        /// to Ymin) gets no Y ticks. Xmax must exceed Xmin in linear mode, otherwise Log10 gets
+        /// zero or a negative number.
         /// </summary>
         public void drawPlot(double[] data, int DataPoints, int x_origin, int y_origin, int boxWidth, int boxHeight, int scale, Color color, ref Bitmap image, double Ymax, double Ymin, double Xmax, double Xmin, bool logPlot)
         {
@@ -148,7 +147,7 @@ namespace WindowsFormsApplication1
 
             // log_max is the rounded decade of the Y span. For example a span of 350 gives
             // log_max=3 (2.54 rounds), so the tick unit is 10^(log_max-1)=100 and mult_max=4.
-            log_max = Convert.ToInt32(Math.Log10(Ymax - Ymin));
+            log_max = Ymax > Ymin ? Convert.ToInt32(Math.Log10(Ymax - Ymin)) : 0;
             mult_max = Convert.ToInt32((Ymax - Ymin) / Math.Pow(10, log_max - 1));
             // temp_min is Ymin in tick units. It is rounded later, so ticks start from a whole
             // multiple of the unit.
@@ -231,9 +230,9 @@ namespace WindowsFormsApplication1
                         delta_x = m;
 
                     x_tick = ((Convert.ToInt32(temp_min) + delta_x) * Math.Pow(10, log_max - 1));
-                    // The tick pixel uses a fixed 400 px width. Only ticks left of x_origin+300
+                    // The tick pixel spans the box width. Only ticks left of x_origin+300
                     // are drawn, which leaves room for the Xmax label.
-                    xi = Convert.ToInt32(400.0 * (x_tick - Xmin) / (Xmax - Xmin));
+                    xi = Convert.ToInt32(boxWidth * (x_tick - Xmin) / (Xmax - Xmin));
                     if (xi < x_origin + 300)
                     {
                         drawLine(x_origin + xi, x_origin + xi, y_origin + 194, y_origin + 199, scale - 1, color, ref image);
@@ -258,7 +257,7 @@ namespace WindowsFormsApplication1
             int deltaX = (int)boxWidth / (DataPoints - 1);
             int x_coord, y_coord; int x_coord1 = 1, y_coord1 = 1;
             int y_shift;
-            bool valid_bool = true;
+            bool valid_bool = false;
 
             //Plots each data point
             for (int i = 0; i < DataPoints; i++)
@@ -281,15 +280,15 @@ namespace WindowsFormsApplication1
                 y_coord = y_shift + y_origin;
 
                 // Out-of-box points are not drawn and set valid_bool false, so no segment joins
-                // across them. Skipped NaN or infinite points leave valid_bool unchanged, so the
-                // line bridges them.
+                // across them; the first point drawn starts the line. Skipped NaN or infinite
+                // points leave valid_bool unchanged, so the line bridges them.
                 if ((x_coord >= x_origin && x_coord <= x_origin + boxWidth) && (y_coord >= y_origin && y_coord <= y_origin + boxHeight))
                 {
                     drawPoint(x_coord, y_coord, scale, color, ref image);
 
                     //connect points from previous point, don't connect after a break
                     if (i > 0 && valid_bool)
-                        drawLine(x_coord1, x_coord1 + deltaX, y_coord1, y_coord, scale, color, ref image);
+                        drawLine(x_coord1, x_coord, y_coord1, y_coord, scale, color, ref image);
 
                     valid_bool = true;
 
@@ -770,9 +769,7 @@ namespace WindowsFormsApplication1
 
             if (SaveImage.FileName.Length > 0)
             {
-                // Image.Save without a format argument writes PNG, whatever extension the user
-                // chose.
-                imageBox.Save(SaveImage.FileName);
+                imageBox.Save(SaveImage.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
             }
         }
     }

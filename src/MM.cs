@@ -2037,10 +2037,9 @@ namespace WindowsFormsApplication1
                     theta = Math.Atan2(yy, xx);
                     if (theta < 0)
                         theta += 2.0 * Math.PI;
-                    // Angle bins here are 2π/Theta wide. cart_to_cyl uses 2π/(angle_dimension-1).
-                    // An angle close to 2π rounds to Theta and fails the check below, so that cell
-                    // keeps 0.
-                    yf = Convert.ToInt32(theta * Theta / (2.0 * Math.PI));
+                    // Angle bins are 2π/(Theta-1) wide, as in cart_to_cyl, where the last column
+                    // is one full turn. An angle close to 2π rounds to that last column.
+                    yf = Convert.ToInt32(theta * (Theta - 1) / (2.0 * Math.PI));
                     // This single check bounds both indices, because xf and yf can never be
                     // negative.
                     if ((xf < Rad) && (yf < Theta))
