@@ -928,7 +928,7 @@ namespace WindowsFormsApplication1
 
             // Hole-lattice fibers use the nFSM-based NA and V shown in the next branch; leaky ones
             // keep the simple values.
-            if (canCalculateMode() && (!isPCF() || isLeaky()))
+            if (canCalculateMode() && (!(isPCF() || isSPCF()) || isLeaky()))
             {
                 label_NA.Visible = true;
                 label_V.Visible = true;

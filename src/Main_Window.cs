@@ -84,15 +84,15 @@ namespace WindowsFormsApplication1
                     CheckForIndexLessThanOne();
                     CD = SegmentedHex;
                     // The body runs only when Seg_Core_Rings is 0 or 1, running twice for 0 and
-                    // once for 1. It gives every core slot from the count for Seg_Core_Rings up to
-                    // the count for Seg_Core_Rings + 1 the cladding index, so those cores match
-                    // the surrounding glass.
+                    // once for 1. Each pass gives every core slot of ring z + 1 (from the count
+                    // for z up to the count for z + 1) the cladding index, so the unused rings
+                    // match the surrounding glass.
                     for (int z = Seg_Core_Rings; z < 2; z++)
                     {
                         // TaperedFiber still holds its previous value here, because it is only
                         // cleared after this loop.
-                        int a = HC_Tools.findNumberOfCores(Seg_Core_Rings + 1, CD, TaperedFiber, Cores_in_Ring);
-                        int b = HC_Tools.findNumberOfCores(Seg_Core_Rings, CD, TaperedFiber, Cores_in_Ring);
+                        int a = HC_Tools.findNumberOfCores(z + 1, CD, TaperedFiber, Cores_in_Ring);
+                        int b = HC_Tools.findNumberOfCores(z, CD, TaperedFiber, Cores_in_Ring);
                         for (int i = b; i < a; i++)
                             Seg_HexCoreIndex[i] = Silica_Index.Re;
                     }

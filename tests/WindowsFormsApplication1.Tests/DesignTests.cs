@@ -48,6 +48,19 @@ namespace WindowsFormsApplication1.Tests
         Assert.Equal( "True", ui.Window.label_MCF.Text );
         Assert.True( ui.Window.Q > 0 );
         ui.Propagate();
+
+        // Two rings of air holes around a silica core: the window shows d/pitch and nFSM.
+        ui.Then<CircularWaveguide>( d =>
+        {
+          d.numericUpDown_Rings.Value = 2; d.textBox_Radius_of_Ring_1.Text = "2.3e-6"; d.textBox_Radius_of_Ring_2.Text = "4.6e-6";
+          d.textBox_Cores_in_Ring_2.Text = "12"; d.textBox_Radius_of_Cores_Ring_0.Text = "1e-6";
+          d.textBox_Radius_of_Cores_Ring_1.Text = "0.5e-6"; d.textBox_Radius_of_Cores_Ring_2.Text = "0.5e-6";
+          d.textBox_Ref_Index_Ring_0.Text = "1.45"; d.textBox_Ref_Index_Ring_1.Text = "1"; d.textBox_Ref_Index_Ring_2.Text = "1";
+        } ).Click( ui.Window.circularToolStripMenuItem );
+        Assert.Equal( "False", ui.Window.label_Leaky.Text );
+        Assert.True( ui.Window.label_nSFM_value.Visible );
+        Assert.InRange( double.Parse( ui.Window.label_nSFM_value.Text ), 1.0001, 1.4499 );
+        Assert.Equal( "0.435", ui.Window.label_d_over_pitch.Text );
       } );
     }
 
@@ -137,6 +150,14 @@ namespace WindowsFormsApplication1.Tests
         Assert.Equal( 1.455, ui.IndexAt( -6e-6, 0 ) );
         Assert.Equal( 1.45, ui.Window.Seg_HexCoreIndex[10] );
         ui.Propagate();
+
+        // No rings: the first and second rings of segments are both cladding.
+        ui.Then<SegmentedHexagonal>( d =>
+        {
+          d.numericUpDown_Rings.Value = 0; d.textBox_Ref_Index_Core_3.Text = "1.46"; d.textBox_Ref_Index_Core_10.Text = "1.49";
+        } ).Click( ui.Window.segmentedHexToolStripMenuItem );
+        Assert.Equal( 1.45, ui.Window.Seg_HexCoreIndex[3] );
+        Assert.Equal( 1.45, ui.Window.Seg_HexCoreIndex[10] );
       } );
     }
 
