@@ -401,14 +401,16 @@ namespace WindowsFormsApplication1
                             if (File.Exists(tempFileName + ".agx"))
                             {
                                 int endFileData;
-                                Stream fstream = File.Open(tempFileName + ".agx", FileMode.Open);
-                                if (fstream.Length < 34300) // Backup check to see if E_center has 201 elements.
-                                    endFileData = 200;
-                                else
-                                    endFileData = 201;
-                                for (int i = 0; i < endFileData; i++)
-                                    E_center[i] = (ComplexNumber)formatter.Deserialize(fstream);
-                                fstream.Close();
+                                using (Stream fstream = File.Open(tempFileName + ".agx", FileMode.Open))
+                                {
+                                    if (fstream.Length < 34300) // Backup check to see if E_center has 201 elements.
+                                        endFileData = 200;
+                                    else
+                                        endFileData = 201;
+                                    for (int i = 0; i < endFileData; i++)
+                                        E_center[i] = (ComplexNumber)formatter.Deserialize(fstream);
+                                    fstream.Close();
+                                }
                                 if (endFileData == 200) E_center[200] = E_center[199];
                                 if (!MM.IsZero(ref E_center)) button_Peak_I.Enabled = true;
                             }
@@ -443,11 +445,13 @@ namespace WindowsFormsApplication1
                             }
                             if (File.Exists(tempFileName + ".itx"))
                             {
-                                Stream fstream = File.Open(tempFileName + ".itx", FileMode.Open);
-                                for (int i = 0; i < RadialVectorLen; i++)
-                                    for (int j = 0; j < AngleVectorLen; j++)
-                                        TempInputField[i, j] = (ComplexNumber)formatter.Deserialize(fstream); ;
-                                fstream.Close();
+                                using (Stream fstream = File.Open(tempFileName + ".itx", FileMode.Open))
+                                {
+                                    for (int i = 0; i < RadialVectorLen; i++)
+                                        for (int j = 0; j < AngleVectorLen; j++)
+                                            TempInputField[i, j] = (ComplexNumber)formatter.Deserialize(fstream); ;
+                                    fstream.Close();
+                                }
                             }
                             else if (AutoPropagate)
                             {
@@ -507,26 +511,27 @@ namespace WindowsFormsApplication1
             // old data. I'm assuming users won't want to use 50x200
             // data.
             
-            Stream fstream2 = File.Open(filename, FileMode.Open);
-            
-            if (fileRadialVectorLen == 100 && RadialVectorLen == 101)
+            using (Stream fstream2 = File.Open(filename, FileMode.Open))
             {
-                for (int j = 0; j < 100; j++)
+                if (fileRadialVectorLen == 100 && RadialVectorLen == 101)
+                {
+                    for (int j = 0; j < 100; j++)
+                        for (int k = 0; k < 400; k++)
+                            InputField[j, k] = (ComplexNumber)formatter.Deserialize(fstream2);
+                    fstream2.Close();
                     for (int k = 0; k < 400; k++)
-                        InputField[j, k] = (ComplexNumber)formatter.Deserialize(fstream2);
-                fstream2.Close();
-                for (int k = 0; k < 400; k++)
-                    InputField[100, k] = InputField[99, k];
-                for (int j = 0; j < 100; j++)
-                    InputField[j, 400] = InputField[j, 399];
-                InputField[100, 400] = InputField[99, 399];
-            }
-            else
-            {
-                for (int j = 0; j < RadialVectorLen; j++)
-                    for (int k = 0; k < AngleVectorLen; k++)
-                        InputField[j, k] = (ComplexNumber)formatter.Deserialize(fstream2);
-                fstream2.Close();
+                        InputField[100, k] = InputField[99, k];
+                    for (int j = 0; j < 100; j++)
+                        InputField[j, 400] = InputField[j, 399];
+                    InputField[100, 400] = InputField[99, 399];
+                }
+                else
+                {
+                    for (int j = 0; j < RadialVectorLen; j++)
+                        for (int k = 0; k < AngleVectorLen; k++)
+                            InputField[j, k] = (ComplexNumber)formatter.Deserialize(fstream2);
+                    fstream2.Close();
+                }
             }
         }
 
@@ -538,35 +543,39 @@ namespace WindowsFormsApplication1
             // old data. I'm assuming users won't want to use 50x200
             // data.
 
-            Stream fstream2 = File.Open(filename, FileMode.Open);
-            if (fileRadialVectorLen == 100 && RadialVectorLen == 101)
+            using (Stream fstream2 = File.Open(filename, FileMode.Open))
             {
-                for (int j = 0; j < 100; j++)
+                if (fileRadialVectorLen == 100 && RadialVectorLen == 101)
+                {
+                    for (int j = 0; j < 100; j++)
+                        for (int k = 0; k < 400; k++)
+                            OutputField[j, k] = (ComplexNumber)formatter.Deserialize(fstream2);
+                    fstream2.Close();
                     for (int k = 0; k < 400; k++)
-                        OutputField[j, k] = (ComplexNumber)formatter.Deserialize(fstream2);
-                fstream2.Close();
-                for (int k = 0; k < 400; k++)
-                    OutputField[100, k] = OutputField[99, k];
-                for (int j = 0; j < 100; j++)
-                    OutputField[j, 400] = OutputField[j, 399];
-                OutputField[100, 400] = OutputField[99, 399];
-            }
-            else
-            {
-                for (int j = 0; j < RadialVectorLen; j++)
-                    for (int k = 0; k < AngleVectorLen; k++)
-                        OutputField[j, k] = (ComplexNumber)formatter.Deserialize(fstream2);
-                fstream2.Close();
+                        OutputField[100, k] = OutputField[99, k];
+                    for (int j = 0; j < 100; j++)
+                        OutputField[j, 400] = OutputField[j, 399];
+                    OutputField[100, 400] = OutputField[99, 399];
+                }
+                else
+                {
+                    for (int j = 0; j < RadialVectorLen; j++)
+                        for (int k = 0; k < AngleVectorLen; k++)
+                            OutputField[j, k] = (ComplexNumber)formatter.Deserialize(fstream2);
+                    fstream2.Close();
+                }
             }
         }
 
         private void readBeamProfile(string filename, int fileLength)
         {
-            Stream fstream2 = File.Open(filename, FileMode.Open);
-            for (int i = 0; i < fileLength; i++)
-                for (int j = 0; j < fileLength; j++)                
-                    BeamProfileMatrix[i, j] = (double)formatter.Deserialize(fstream2);
-            fstream2.Close();
+            using (Stream fstream2 = File.Open(filename, FileMode.Open))
+            {
+                for (int i = 0; i < fileLength; i++)
+                    for (int j = 0; j < fileLength; j++)                
+                        BeamProfileMatrix[i, j] = (double)formatter.Deserialize(fstream2);
+                fstream2.Close();
+            }
         }
 
         private void saveFileToolStripMenuItem_Click(object sender, EventArgs e)
@@ -667,10 +676,10 @@ namespace WindowsFormsApplication1
                 saveFileDialog.ShowDialog();
                 if (saveFileDialog.FileName.Length > 0)
                 {
-                    PictureBox1.Image.Save(saveFileDialog.FileName + "_Index.bmp");
-                    PictureBox2.Image.Save(saveFileDialog.FileName + "_Gain.bmp");
-                    PictureBox3.Image.Save(saveFileDialog.FileName + "_Input.bmp");
-                    PictureBox4.Image.Save(saveFileDialog.FileName + "_Output.bmp");
+                    PictureBox1.Image.Save(saveFileDialog.FileName + "_Index.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+                    PictureBox2.Image.Save(saveFileDialog.FileName + "_Gain.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+                    PictureBox3.Image.Save(saveFileDialog.FileName + "_Input.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+                    PictureBox4.Image.Save(saveFileDialog.FileName + "_Output.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
                 }
                 button_Propagate.Enabled = true;
             }

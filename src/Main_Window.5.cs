@@ -47,16 +47,17 @@ namespace WindowsFormsApplication1
 						{
 							// Open the file containing the data 
 							System.IO.Stream stream = System.IO.File.Open(FileName, System.IO.FileMode.Open);
-							System.IO.BinaryReader reader = new System.IO.BinaryReader(stream);
-							
-							// The read order (radial outer, angle inner) must match the write loop
-							// below exactly, or the matrix comes back transposed or shifted.
-							for(int radial_i = 0; radial_i < RadialVectorLen; radial_i++)
-								for(int angle_i = 0; angle_i < AngleVectorLen; angle_i++)
-								// Read each value from the file.
-									IntensityMatrix[radial_i, angle_i] = reader.ReadDouble();
-							
-							reader.Close();
+							using(System.IO.BinaryReader reader = new System.IO.BinaryReader(stream))
+							{
+								// The read order (radial outer, angle inner) must match the write loop
+								// below exactly, or the matrix comes back transposed or shifted.
+								for(int radial_i = 0; radial_i < RadialVectorLen; radial_i++)
+									for(int angle_i = 0; angle_i < AngleVectorLen; angle_i++)
+									// Read each value from the file.
+										IntensityMatrix[radial_i, angle_i] = reader.ReadDouble();
+								
+								reader.Close();
+							}
 
 							if(NI2)
 							{
@@ -230,6 +231,9 @@ namespace WindowsFormsApplication1
 				catch(System.Exception error)
 				{
 					MessageBox.Show(error.Message);
+					// A failed pass pauses an auto run, so the next tick stops instead of repeating it.
+					if(AutoPropagate) this.button_Pause.Text = "Continue";
+					this.enableButtons();
 				}
 				
 				
@@ -261,10 +265,10 @@ namespace WindowsFormsApplication1
 									double err = Math.Abs((neff-neff_last)/neff)*5.0E-6/ImagZStepIncrement;
 									
 									if(this.SaveAllImages)
-										PictureBox4.Image.Save(ProjectDirectoryAndFileName + " " + string.Format("{0:0.000E0}", Delta_z) + " " + string.Format("{0:0.000000}",neff) + ".bmp");							
+										PictureBox4.Image.Save(ProjectDirectoryAndFileName + " " + string.Format("{0:0.000E0}", Delta_z) + " " + string.Format("{0:0.000000}",neff) + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);							
 									else if((neff>clad_index() && neff<coreIndex() && err>0.0001) || ModeCounter == 10)
 									{
-										PictureBox4.Image.Save(ProjectDirectoryAndFileName + " " + string.Format("{0:0.000E0}", Delta_z) + " " + string.Format("{0:0.000000}",neff) + ".bmp");
+										PictureBox4.Image.Save(ProjectDirectoryAndFileName + " " + string.Format("{0:0.000E0}", Delta_z) + " " + string.Format("{0:0.000000}",neff) + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
 										ModeCounter = 0;
 									}
 									else if	(neff>clad_index() && neff<coreIndex())
@@ -276,7 +280,7 @@ namespace WindowsFormsApplication1
 								}
 								else if(!(NI2 || GS2))
 								{
-									PictureBox4.Image.Save(ProjectDirectoryAndFileName + AutoPropCounts.ToString("") + ".bmp");
+									PictureBox4.Image.Save(ProjectDirectoryAndFileName + AutoPropCounts.ToString("") + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
 								}
 							}catch(System.Exception error)
 							{
@@ -309,7 +313,7 @@ namespace WindowsFormsApplication1
 						if(NI2 || GS2)
 						{
 							//now save the image again with a different name
-							PictureBox4.Image.Save(ProjectDirectoryAndFileName  + mode_name + NI2RunCount.ToString("") + ".bmp");
+							PictureBox4.Image.Save(ProjectDirectoryAndFileName  + mode_name + NI2RunCount.ToString("") + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
 							++NI2RunCount;
 						}
 						
@@ -395,6 +399,7 @@ namespace WindowsFormsApplication1
 				if(dlg2.ShowDialog() == DialogResult.OK)
 				{
 				}
+				dlg2.Dispose();
 			}
 			catch(System.Exception error)
 			{
@@ -593,9 +598,10 @@ namespace WindowsFormsApplication1
 			}
 			else
 			{
-				// Pressing Continue after a completed run starts a new one. NI2/GS2 keep the
-				// current input in TempInputField and feed the last output in as the new input.
-				if(this.AutoPropCounts == this.AutoPropTo)
+				// Pressing Continue after a completed run, or with the target lowered to the
+				// count or below, starts a new one. NI2/GS2 keep the current input in
+				// TempInputField and feed the last output in as the new input.
+				if(this.AutoPropCounts >= this.AutoPropTo)
 				{
 					AutoPropCounts = 0;
 					label_AutoProbCount.Text = "0";

@@ -139,7 +139,7 @@ namespace WindowsFormsApplication1
             Z = TempZ;
             if (!ManualRefIndex)
                 findRefIndex();
-            CalculateZandDeltaZ(Z, Delta_z);
+            Z = CalculateZandDeltaZ(Z, Delta_z);
             ProjectSaved = false;
             clearOutput();
         }
@@ -147,7 +147,7 @@ namespace WindowsFormsApplication1
         private double CalculateDeltaZforImagZ(double no, double neig, double wavelength)
         {
             double imagZ_DZ = 1.0e-6;
-            if ((isPCF() && Core_Index[2] < Wavelength) || isLeaky())
+            if ((isPCF() && Core_Radius[2] < Wavelength) || isLeaky())
                 imagZ_DZ = 1.0e-07;
             return imagZ_DZ;
         }

@@ -58,6 +58,14 @@ namespace WindowsFormsApplication1.Tests
         Assert.Equal( 6e-4, w.Acc_Z, 9 );
         Assert.Equal( "Done", w.label_Status.Text );
 
+        // A target lowered below the count: Continue starts a new run of the new length.
+        w.numericUpDown_AutoPropTo.Value = 2;
+        ui.Click( w.button_Pause );
+        ui.WaitFor( () => w.label_Status.Text == "Done", 30 );
+        Assert.Equal( 2, w.AutoPropCounts );
+        Assert.Equal( 1e-3, w.Acc_Z, 9 );
+        Assert.True( w.button_Propagate.Enabled );
+
         ui.Click( w.button_Reset );
         Assert.Equal( 0, w.AutoPropCounts );
         Assert.Equal( "0", w.label_AutoProbCount.Text );
@@ -65,6 +73,30 @@ namespace WindowsFormsApplication1.Tests
         ui.Pump();
         Assert.False( w.AutoPropagate );
         Assert.False( w.progressBar1.Visible );
+      } );
+    }
+
+    [Fact]
+    public void APassThatFails_IsReportedOnce_AndTheButtonsComeBack()
+    {
+      Ui.Run( ui =>
+      {
+        Main_Window w = ui.Window;
+        w.E_center = new ComplexNumber[1];
+        ui.Click( w.button_Propagate );
+        ui.WaitFor( () => ui.Messages.Count > 0, 30 );
+        ui.Pump();
+        Assert.True( w.button_Propagate.Enabled );
+
+        w.numericUpDown_AutoPropTo.Value = 3;
+        w.radioButton_Auto_Yes.Checked = true;
+        ui.Pump();
+        ui.Messages.Clear();
+        ui.Click( w.button_Pause );
+        ui.WaitFor( () => ui.Messages.Count > 0 && w.button_Propagate.Enabled, 30 );
+        ui.Pump();
+        Assert.Single( ui.Messages );
+        Assert.Equal( "Continue", w.button_Pause.Text );
       } );
     }
 
