@@ -1950,7 +1950,7 @@ namespace WindowsFormsApplication1
             // Dividing by angle_dimension-1 makes column 0 and the last column both correspond to
             // one full turn and hold the same sample. angle_dimension must be above 1, or
             // delta_ang is infinite.
-            double delta_ang = 2.0 * Math.PI / Convert.ToDouble(angle_dimension - 1);
+            double delta_ang = 2.0 * Math.PI / (angle_dimension - 1);
             ComplexNumber[,] OutArray = new ComplexNumber[radial_dimension, angle_dimension];
             for (int i = 0; i < radial_dimension; i++)
             {
@@ -1984,7 +1984,7 @@ namespace WindowsFormsApplication1
             int Nelem = cart_matrix.GetLength(0);
             // As above, Nelem 101 gives 51 radial rows.
             int radial_dimension = (Nelem - 1) / 2 + 1;
-            double delta_ang = 2.0 * Math.PI / Convert.ToDouble(angle_dimension - 1);
+            double delta_ang = 2.0 * Math.PI / (angle_dimension - 1);
             double[,] OutArray = new double[radial_dimension, angle_dimension];
             for (int i = 0; i < radial_dimension; i++)
             {
