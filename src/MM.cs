@@ -785,16 +785,13 @@ namespace WindowsFormsApplication1
                     MatrixResult[i, j] =  new ComplexNumber (0.0,0.0);
             }
 
-            ComplexNumber temp1;
-            temp1 = new ComplexNumber(0.0, 0.0);
             for (int i = 0; i < countRow; i++)
             {
                 for (int j = 0; j < countCol; j++)
                 {
                     for (int k = 0; k < countCol1; k++)
                     {
-                        temp1 = Matrix1[i, k] * Matrix2[k, j];
-                        MatrixResult[i, j] =  MatrixResult[i, j] + temp1;
+                        MatrixResult[i, j] =  MatrixResult[i, j] + Matrix1[i, k] * Matrix2[k, j];
                     }
                 }
             }
@@ -818,16 +815,13 @@ namespace WindowsFormsApplication1
                 for (int j = 0; j < countCol; j++)
                     OutArray[i, j] = new ComplexNumber(0.0, 0.0);
             }
-            ComplexNumber temp1;
-            temp1 = new ComplexNumber(0.0, 0.0);
             for (int i = 0; i < countRow; i++)
             {
                 for (int j = 0; j < countCol; j++)
                 {
                     for (int k = 0; k < countCol1; k++)
                     {
-                        temp1 = Matrix1[i, k] * Matrix2[k, j];
-                        OutArray[i, j] = OutArray[i, j] + temp1;
+                        OutArray[i, j] = OutArray[i, j] + Matrix1[i, k] * Matrix2[k, j];
                     }
                 }
             }
@@ -848,15 +842,12 @@ namespace WindowsFormsApplication1
             int rows = Matrix.GetLength(0);
 
             ComplexNumber[] OutArray = new ComplexNumber[rows];
-            ComplexNumber temp;
-            temp = new ComplexNumber(0.0, 0.0);
 
             for (int i = 0; i < rows; i++)
             {
                 for (int j = 0; j < cols; j++)
                 {
-                    temp = Matrix[i, j] * Vector[j];
-                    OutArray[i] = OutArray[i] + temp;
+                    OutArray[i] = OutArray[i] + Matrix[i, j] * Vector[j];
                 }
             }
             return OutArray;
@@ -874,15 +865,12 @@ namespace WindowsFormsApplication1
             int rows = Matrix.GetLength(0);
 
             ComplexNumber[] OutArray = new ComplexNumber[rows];
-            ComplexNumber temp;
-            temp = new ComplexNumber(0.0, 0.0);
 
             for (int i = 0; i < rows; i++)
             {
                 for (int j = 0; j < cols; j++)
                 {
-                    temp = Matrix[i, j] * Vector[j];
-                    OutArray[i] = OutArray[i] + temp;
+                    OutArray[i] = OutArray[i] + Matrix[i, j] * Vector[j];
                 }
             }
             return OutArray;
@@ -899,15 +887,12 @@ namespace WindowsFormsApplication1
             int rows = Matrix.GetLength(0);
 
             double[] OutArray = new double[rows];
-            double temp;
-            temp = 0.0;
 
             for (int i = 0; i < rows; i++)
             {
                 for (int j = 0; j < cols; j++)
                 {
-                    temp = Matrix[i, j] * Vector[j];
-                    OutArray[i] = OutArray[i] + temp;
+                    OutArray[i] = OutArray[i] + Matrix[i, j] * Vector[j];
                 }
             }
             return OutArray;
