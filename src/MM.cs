@@ -1691,12 +1691,12 @@ namespace WindowsFormsApplication1
             // turn apart, matching cart_to_cyl. NTheta of 1 gives a zero divisor here, and the
             // result is infinity or NaN.
             double delta_Theta = 2.0 * Math.PI / (NTheta - 1);
-            double temp1 = 0;
+            double r_square;
             for (int i = 0; i < Nelem; i++)
             {
-                // temp1 is r² with r = (i+1)*delta_r. It divides the angular gradient term,
+                // r_square is r² with r = (i+1)*delta_r. It divides the angular gradient term,
                 // turning dθ into an arc length. Example: i=0 and delta_r=0.1 give 0.01.
-                temp1 = (i + 1) * (i + 1) * delta_r * delta_r;
+                r_square = (i + 1) * (i + 1) * delta_r * delta_r;
                 for (int j = 0; j < NTheta; j++)
                 {
                     // Both gradients are forward differences. In the last row or the last column
@@ -1719,7 +1719,7 @@ namespace WindowsFormsApplication1
 
                     // Operator precedence means only |grad_theta|² is divided by r². The factor
                     // (i+1) is the radius weight, in units of delta_r.
-                    result += (k_square * n[i, j].Re * n[i, j].Re * CM.Intensity(E[i, j]) - CM.Intensity(grad_r) - CM.Intensity(grad_theta) / temp1) * (i + 1);
+                    result += (k_square * n[i, j].Re * n[i, j].Re * CM.Intensity(E[i, j]) - CM.Intensity(grad_r) - CM.Intensity(grad_theta) / r_square) * (i + 1);
 
                 }
             }
