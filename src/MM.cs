@@ -1626,20 +1626,20 @@ namespace WindowsFormsApplication1
             // must have at least that many rows, or the loop throws IndexOutOfRangeException.
             int Rows = Convert.ToInt32(maxRadius / delta_r);
             int Cols = Matrix1.GetLength(1);
-            double max = 0;
+            double power = 0;
 
             for (int i = 0; i < Rows; i++)
             {
                 for (int j = 0; j < Cols; j++)
                 {
-                    max += CM.Intensity(Matrix1[i, j])*(i+1);
+                    power += CM.Intensity(Matrix1[i, j])*(i+1);
                 }
             }
             // Dividing by Cols-1 treats the first and last angle columns as one period apart, as
             // cart_to_cyl builds them. With Cols of 1 the divisor is zero, and the result becomes
             // infinity or NaN instead of throwing.
-            max = max * delta_r * delta_r * 2.0 * Math.PI / (Cols - 1);
-            return max;
+            power = power * delta_r * delta_r * 2.0 * Math.PI / (Cols - 1);
+            return power;
         }
 
         /// <summary>
@@ -1653,22 +1653,22 @@ namespace WindowsFormsApplication1
             // Convert.ToInt32(maxRadius/delta_r) rows.
             int Rows = Convert.ToInt32(maxRadius / delta_r);
             int Cols = Matrix1.GetLength(1);
-            double max = 0;
+            double power = 0;
             // The loop starts at 1 so that the centre row is not weighted by radius zero and then
             // counted a second time by the disc term below.
             for (int i = 1; i < Rows; i++)
             {
                 for (int j = 0; j < Cols; j++)
                 {
-                    max += CM.Intensity(Matrix1[i, j])*i;
+                    power += CM.Intensity(Matrix1[i, j])*i;
                 }
             }
-            max = max * delta_r * delta_r * 2.0 * Math.PI /(Cols-1);
+            power = power * delta_r * delta_r * 2.0 * Math.PI /(Cols-1);
             // The disc term is added after the scaling, so the 2π/(Cols-1) factor does not touch
             // it. It assumes every column of row 0 holds the same centre value, because only
             // column 0 is read.
-            max += CM.Intensity(Matrix1[0, 0]) * Math.PI * delta_r * delta_r;
-            return max;
+            power += CM.Intensity(Matrix1[0, 0]) * Math.PI * delta_r * delta_r;
+            return power;
         }
 
         /// <summary>
