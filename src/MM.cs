@@ -1266,13 +1266,13 @@ namespace WindowsFormsApplication1
             //gets the submatrix from Row1,Col1 to row2,Col2
 
             int Rows =row2-row1+1;
-            int colos =col2-col1+1;
+            int Cols =col2-col1+1;
 
-            ComplexNumber[,] OutArray = new ComplexNumber[Rows, colos];
+            ComplexNumber[,] OutArray = new ComplexNumber[Rows, Cols];
 
             for (int i = 0; i < Rows; i++)
             {
-                for (int j = 0; j < colos; j++)
+                for (int j = 0; j < Cols; j++)
                 {
                     OutArray[i, j] = Matrix1[i + row1, j + col1];
                 }
