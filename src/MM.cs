@@ -1786,10 +1786,9 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Inten must already have Matrix1's shape. It receives magnitudes, not intensities,
-        /// despite its name.
+        /// Magnitudes must already have Matrix1's shape.
         /// </summary>
-        public static void Magnitude(ref ComplexNumber[,] Matrix1, ref double[,] Inten) 
+        public static void Magnitude(ref ComplexNumber[,] Matrix1, ref double[,] Magnitudes) 
         {
             int Rows = Matrix1.GetLength(0);
             int Cols = Matrix1.GetLength(1);
@@ -1797,21 +1796,21 @@ namespace WindowsFormsApplication1
             {
                 for (int j = 0; j < Cols; j++)
                 {
-                    Inten[i,j] = CM.Magnitude(Matrix1[i, j]);
+                    Magnitudes[i,j] = CM.Magnitude(Matrix1[i, j]);
                 }
             }
         }
 
         /// <summary>
-        /// Inten must be at least as long as Vector1. It receives magnitudes.
+        /// Magnitudes must be at least as long as Vector1.
         /// </summary>
-        public static void Magnitude(ref ComplexNumber[] Vector1, ref double[] Inten) 
+        public static void Magnitude(ref ComplexNumber[] Vector1, ref double[] Magnitudes) 
         {
             int Rows = Vector1.Length;
 
             for (int i = 0; i < Rows; i++)
             {
-                Inten[i] = CM.Magnitude(Vector1[i]);
+                Magnitudes[i] = CM.Magnitude(Vector1[i]);
             }
         }
 
@@ -1881,13 +1880,13 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// An empty vector returns true. The test is exact, with no tolerance.
         /// </summary>
-        public static bool IsZero(ref ComplexNumber[] Matrix1) 
+        public static bool IsZero(ref ComplexNumber[] Vector1) 
         {
             bool outBool  = true;
-            int Rows = Matrix1.GetLength(0);
+            int Rows = Vector1.GetLength(0);
             for (int i = 0; i < Rows; i++)
             {
-                    if ((Matrix1[i].Re != 0) || (Matrix1[i].Im != 0)) outBool  =false;
+                    if ((Vector1[i].Re != 0) || (Vector1[i].Im != 0)) outBool  =false;
             }
 
             return outBool ;
@@ -1912,12 +1911,12 @@ namespace WindowsFormsApplication1
         public static double[] Real(ref ComplexNumber[] Vector1)
         {
             int Rows = Vector1.Length;
-            double[] Inten = new double[Rows];
+            double[] OutArray = new double[Rows];
             for (int i = 0; i < Rows; i++)
             {
-                Inten[i] = Vector1[i].Re;
+                OutArray[i] = Vector1[i].Re;
             }
-            return Inten;
+            return OutArray;
         }
 
         /// <summary>
