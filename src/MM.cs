@@ -2001,8 +2001,8 @@ namespace WindowsFormsApplication1
         public static double[,] cyl_To_Cart(ref double[,] cyl_matrix)
         {
             int Rad = cyl_matrix.GetLength(0);
-            int Theta = cyl_matrix.GetLength(1);
-            int xx, yy, xf, yf;
+            int NTheta = cyl_matrix.GetLength(1);
+            int xx, yy, rIndex, thetaIndex;
             double rr, theta;
             // Example: Rad 3 gives a 5x5 grid. The corner cell has offsets (2,2), so rr ≈ 2.83,
             // which rounds to 3. That is not less than Rad, so the corner stays 0.
@@ -2015,20 +2015,20 @@ namespace WindowsFormsApplication1
                     yy = j - (Rad - 1);
 
                     rr = Math.Sqrt(xx * xx + yy * yy);
-                    xf = Convert.ToInt32(rr);
+                    rIndex = Convert.ToInt32(rr);
                     // Atan2 returns values in (-π, π], and the shift below maps them to [0, 2π) so
                     // they can be used as a column index.
                     theta = Math.Atan2(yy, xx);
                     if (theta < 0)
                         theta += 2.0 * Math.PI;
-                    // Angle bins are 2π/(Theta-1) wide, as in cart_to_cyl, where the last column
+                    // Angle bins are 2π/(NTheta-1) wide, as in cart_to_cyl, where the last column
                     // is one full turn. An angle close to 2π rounds to that last column.
-                    yf = Convert.ToInt32(theta * (Theta - 1) / (2.0 * Math.PI));
-                    // This single check bounds both indices, because xf and yf can never be
-                    // negative.
-                    if ((xf < Rad) && (yf < Theta))
+                    thetaIndex = Convert.ToInt32(theta * (NTheta - 1) / (2.0 * Math.PI));
+                    // This single check bounds both indices, because rIndex and thetaIndex can
+                    // never be negative.
+                    if ((rIndex < Rad) && (thetaIndex < NTheta))
                     {
-                        Elemcart[i, j] = cyl_matrix[xf, yf];
+                        Elemcart[i, j] = cyl_matrix[rIndex, thetaIndex];
                     }
                 }
             }
