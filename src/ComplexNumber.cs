@@ -24,8 +24,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         public override string ToString()
         {
-            string s = Re.ToString() + "  i" + Im.ToString();
-            return s;
+            return Re.ToString() + "  i" + Im.ToString();
         }
 
         /// <summary>
@@ -62,11 +61,11 @@ namespace WindowsFormsApplication1
         }
         public static ComplexNumber operator *(ComplexNumber a, int b)
         {
-            return (new ComplexNumber(a.Re * (double)b, a.Im * (double)b));
+            return (new ComplexNumber(a.Re * b, a.Im * b));
         }
         public static ComplexNumber operator *(int b, ComplexNumber a)
         {
-            return (new ComplexNumber(a.Re * (double)b, a.Im * (double)b));
+            return (new ComplexNumber(a.Re * b, a.Im * b));
         }
 
         /// <summary>
@@ -113,11 +112,11 @@ namespace WindowsFormsApplication1
             return Result;
         }
         /// <summary>
-        /// Integer divisor is converted first, so no integer division occurs.
+        /// Both parts are doubles, so the integer divisor gives no integer division.
         /// </summary>
         public static ComplexNumber operator /(ComplexNumber a, int b)
         {
-            return (new ComplexNumber(a.Re / Convert.ToDouble(b), a.Im /Convert.ToDouble(b)));
+            return (new ComplexNumber(a.Re / b, a.Im / b));
         }
         public static ComplexNumber operator +(ComplexNumber a, ComplexNumber b)
         {
@@ -133,11 +132,11 @@ namespace WindowsFormsApplication1
         }
         public static ComplexNumber operator +(ComplexNumber a, int b)
         {
-            return (new ComplexNumber(a.Re + Convert.ToDouble(b), a.Im));
+            return (new ComplexNumber(a.Re + b, a.Im));
         }
         public static ComplexNumber operator +(int b, ComplexNumber a)
         {
-            return (new ComplexNumber(a.Re + Convert.ToDouble(b), a.Im));
+            return (new ComplexNumber(a.Re + b, a.Im));
         }
         public static ComplexNumber operator -(ComplexNumber a, ComplexNumber b)
         {
