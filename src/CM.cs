@@ -14,14 +14,12 @@ namespace WindowsFormsApplication1
         /// </summary>
         public static double Intensity(ComplexNumber a)
         {
-            double r = Math.Pow(a.Re, 2) + Math.Pow(a.Im, 2);
-            return r;
+            return Math.Pow(a.Re, 2) + Math.Pow(a.Im, 2);
         }
 
         public static double Magnitude(ComplexNumber a)
         {
-            double r = Intensity(a);
-            return Math.Sqrt(r);
+            return Math.Sqrt(Intensity(a));
         }
 
         /// <summary>
