@@ -96,7 +96,7 @@ namespace WindowsFormsApplication1
                 // The caption is centred on about x=101 at roughly 3 px per half glyph, which
                 // assumes a bitmap about 200 px wide. A caption longer than about 33 characters
                 // starts at a negative x.
-                int x_origin = 101 - Convert.ToInt32(TextLabel.Length * 3);
+                int x_origin = 101 - TextLabel.Length * 3;
                 // Scale 0 gives glyph unit s=1, so each character advances 6 px.
                 drawString(x_origin, 190, TextLabel, 0, Color.White, ref imageBox);
             }
@@ -254,7 +254,7 @@ namespace WindowsFormsApplication1
         {
             //draws datapoints on image
 
-            int deltaX = (int)boxWidth / (DataPoints - 1);
+            int deltaX = boxWidth / (DataPoints - 1);
             int x_coord, y_coord; int x_coord1 = 1, y_coord1 = 1;
             int y_shift;
             bool valid_bool = false;
