@@ -26,7 +26,7 @@ namespace WindowsFormsApplication1
             double I;
             double temp_I;
             double I_range = Imax - Imin;
-            int[] temprgb = new int[3];
+            int[] temprgb;
             color convertRGB = new color();
 
             //modify pixel intensity for styles
@@ -77,8 +77,7 @@ namespace WindowsFormsApplication1
                         // it.
                         if (temprgb[0] < 0 || temprgb[1] < 0 || temprgb[2] < 0) continue;
 
-                        Color ImageArray = Color.FromArgb(temprgb[0], temprgb[1], temprgb[2]);
-                        imageBox.SetPixel(x, y, ImageArray);
+                        imageBox.SetPixel(x, y, Color.FromArgb(temprgb[0], temprgb[1], temprgb[2]));
 
                     }
                     catch (Exception ex)
@@ -143,7 +142,7 @@ namespace WindowsFormsApplication1
             int log_max;
             int mult_max;
             double temp_min;
-            string xi_str = "";
+            string xi_str;
 
             // log_max is the rounded decade of the Y span. For example a span of 350 gives
             // log_max=3 (2.54 rounds), so the tick unit is 10^(log_max-1)=100 and mult_max=4.
@@ -155,7 +154,7 @@ namespace WindowsFormsApplication1
 
             //draw minor tickmarks along Y axis
             int m;
-            int xi, yi; int delta_m = 0; double x_tick;
+            int xi, yi; int delta_m; double x_tick;
             for (m = 1; m <= mult_max; m++)
             {
                 // Wider spans step several units per tick, which keeps the tick count near 10 or
@@ -216,7 +215,7 @@ namespace WindowsFormsApplication1
                 log_max = Convert.ToInt32(Math.Log10(Xmax - Xmin));
                 mult_max = Convert.ToInt32((Xmax - Xmin) / Math.Pow(10, log_max - 1));
                 temp_min = (Xmin / Math.Pow(10, log_max - 1));
-                xi = 0; int delta_x = 0;
+                int delta_x;
 
                 for (m = 1; m <= mult_max; m++)
                 {
