@@ -328,7 +328,7 @@ namespace WindowsFormsApplication1
                 // 18 degrees apart, for each radius 1..scale.
                 for (int j = 0; j < 20; j++)
                 {
-                    double radians = j * 0.3141592653589793;
+                    double radians = j * (Math.PI / 10);
                     int x_coord = Convert.ToInt32(i * Math.Cos(radians));
                     int y_coord = Convert.ToInt32(i * Math.Sin(radians));
 
@@ -352,7 +352,7 @@ namespace WindowsFormsApplication1
             //draws a circle on image
             for (int j = 0; j < 20; j++)
             {
-                double radians = j * 0.3141592653589793;
+                double radians = j * (Math.PI / 10);
                 int x_coord = Convert.ToInt32(radius * Math.Cos(radians));
                 int y_coord = Convert.ToInt32(radius * Math.Sin(radians));
 
