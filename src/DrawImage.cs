@@ -142,7 +142,7 @@ namespace WindowsFormsApplication1
             int log_max;
             int mult_max;
             double temp_min;
-            string xi_str;
+            string tick_label;
 
             // log_max is the rounded decade of the Y span. For example a span of 350 gives
             // log_max=3 (2.54 rounds), so the tick unit is 10^(log_max-1)=100 and mult_max=4.
@@ -154,7 +154,7 @@ namespace WindowsFormsApplication1
 
             //draw minor tickmarks along Y axis
             int m;
-            int xi, yi; int delta_m; double x_tick;
+            int xi, yi; int delta_m; double tick_value;
             for (m = 1; m <= mult_max; m++)
             {
                 // Wider spans step several units per tick, which keeps the tick count near 10 or
@@ -168,10 +168,10 @@ namespace WindowsFormsApplication1
                 else
                     delta_m = m;
 
-                x_tick = ((Convert.ToInt32(temp_min) + delta_m) * Math.Pow(10, log_max - 1));
+                tick_value = ((Convert.ToInt32(temp_min) + delta_m) * Math.Pow(10, log_max - 1));
                 // Converts the tick value to a pixel row within a 200 px box, with row 0 at the
                 // top. Example: halfway through the range gives yi=100.
-                yi = (200 - Convert.ToInt32(200.0 * (x_tick - Ymin) / (Ymax - Ymin)));
+                yi = (200 - Convert.ToInt32(200.0 * (tick_value - Ymin) / (Ymax - Ymin)));
 
                 // yi is relative to the box, but it is compared with y_origin. This limits which
                 // ticks are drawn so that they do not collide with the Ymin and Ymax labels.
@@ -181,13 +181,13 @@ namespace WindowsFormsApplication1
 
                     if (Ymax >= 10)
                     {
-                        xi_str = String.Format("{0:0.00E0}", x_tick);
-                        drawString(x_origin - 50, y_origin + yi + 3, xi_str, scale - 1, color, ref image);
+                        tick_label = String.Format("{0:0.00E0}", tick_value);
+                        drawString(x_origin - 50, y_origin + yi + 3, tick_label, scale - 1, color, ref image);
                     }
                     else
                     {
-                        xi_str = String.Format("{0:0.000}", x_tick);
-                        drawString(x_origin - 40, y_origin + yi + 3, xi_str, scale - 1, color, ref image);
+                        tick_label = String.Format("{0:0.000}", tick_value);
+                        drawString(x_origin - 40, y_origin + yi + 3, tick_label, scale - 1, color, ref image);
                     }
                 }
             }
@@ -203,8 +203,8 @@ namespace WindowsFormsApplication1
 
                     if (m < 5)
                     {
-                        xi_str = String.Format("{0:0.0E0}", m * Xmin);
-                        drawString(x_origin + xi - 20, y_origin + 215, xi_str, scale - 1, color, ref image);
+                        tick_label = String.Format("{0:0.0E0}", m * Xmin);
+                        drawString(x_origin + xi - 20, y_origin + 215, tick_label, scale - 1, color, ref image);
                     }
                 }
             }
@@ -228,17 +228,17 @@ namespace WindowsFormsApplication1
                     else
                         delta_x = m;
 
-                    x_tick = ((Convert.ToInt32(temp_min) + delta_x) * Math.Pow(10, log_max - 1));
+                    tick_value = ((Convert.ToInt32(temp_min) + delta_x) * Math.Pow(10, log_max - 1));
                     // The tick pixel spans the box width. Only ticks left of x_origin+300
                     // are drawn, which leaves room for the Xmax label.
-                    xi = Convert.ToInt32(boxWidth * (x_tick - Xmin) / (Xmax - Xmin));
+                    xi = Convert.ToInt32(boxWidth * (tick_value - Xmin) / (Xmax - Xmin));
                     if (xi < x_origin + 300)
                     {
                         drawLine(x_origin + xi, x_origin + xi, y_origin + 194, y_origin + 199, scale - 1, color, ref image);
 
-                        xi_str = String.Format("{0:0.00E0}", x_tick);
+                        tick_label = String.Format("{0:0.00E0}", tick_value);
 
-                        drawString(x_origin + xi - 20, y_origin + 215, xi_str, scale - 1, color, ref image);
+                        drawString(x_origin + xi - 20, y_origin + 215, tick_label, scale - 1, color, ref image);
                     }
                 }
             }
