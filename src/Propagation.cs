@@ -42,24 +42,19 @@ namespace WindowsFormsApplication1
             a = new double[RadialVectorLen];
             b = new ComplexNumber[RadialVectorLen, 2 * Q + 1];
             c = new double[RadialVectorLen];
-            Ef = new ComplexNumber[RadialVectorLen, 2 * Q + 1];
-            EfTemp = new ComplexNumber[RadialVectorLen, 2 * Q + 1];
-            KV = new ComplexNumber[RadialVectorLen, 2 * Q + 1];
 
             double IradOnAxisLen = OnAxisIradSteps;// seting default value for this stage.
             SymmetricIndex = symmetricIndex;
 
             Wavelength = wavelength;
             Ref_Index = n0;
-            int M = RadialGrids;
             double delta_r = RadialVector[1];
-            ComplexNumber[,] EField = new ComplexNumber[RadialVectorLen, AngleVectorLen];
+            ComplexNumber[,] EField;
             ImagZ = imagZ;
 
 
 
-            Delta_z = new ComplexNumber(0, 0);
-            Delta_z.Re = delta_z; Delta_z.Im = 0;
+            Delta_z = new ComplexNumber(delta_z, 0);
             ComplexNumber i_minus = new ComplexNumber(-1, 0);
             // Multiplying by -1 and by i turns a real step into -i*dz. Any later use of the step
             // length must take its magnitude, as equivalent_delta_z does.
@@ -67,7 +62,7 @@ namespace WindowsFormsApplication1
 
             if (NI || GS) MM.Initialize(ref AveOutputField, 0.0, 0.0);
 
-            ComplexNumber[,] Field_Lpf = new ComplexNumber[RadialVectorLen, 2 * Q + 1];
+            ComplexNumber[,] Field_Lpf;
             ComplexNumber[,] SumField = new ComplexNumber[RadialVectorLen, 2 * Q + 1];
 
             // Replacing r=0 with a tiny positive value keeps the later divisions by radius finite;
@@ -86,7 +81,7 @@ namespace WindowsFormsApplication1
             double delta_r_k_2 = Math.Pow(delta_r * 2 * Math.PI / Wavelength, 2);
             CalculateKV(delta_r_k_2, ref KV, ref IndexMatrix, ref AngleVector, ref IndexMatrix2, ref GainMatrix, ref GainMatrix2, NI, GS, ref Exp_Fourier);
             Coefficients(ref KV, gamma, delta_r_k_2, ref RadialVector);
-            ComplexNumber[] Zero_Vector = new ComplexNumber[RadialVectorLen];
+            ComplexNumber[] Zero_Vector;
             // calculating the temporary field Ef
             int c0 = -Q;
             // Each harmonic column is multiplied by r, so the solver works on r*E. divideBy_r
@@ -122,7 +117,7 @@ namespace WindowsFormsApplication1
                 MM.InsertColumn(ref BeamProfileMatrix, ref Intensity_Vector, 0);
             }
             //End of on axis stuff--------            
-            double equivalent_delta_z = 0;
+            double equivalent_delta_z;
 
             int _201count = 0;
             ComplexNumber[,] IndexMatrixTemp2 = new ComplexNumber[(2 * (RadialVectorLen)) - 1, (2 * (RadialVectorLen)) - 1];
@@ -308,7 +303,7 @@ namespace WindowsFormsApplication1
             // The convolution over harmonics keeps qq-j within 0..2Q. If qq<Q, j runs from -Q up
             // to qq; otherwise it runs from qq-2Q up to Q.
             int lower_Q_bound = qq - Q;
-            int lower_limit = 0, upper_limit = 0;
+            int lower_limit, upper_limit;
             if (lower_Q_bound < 0)
             {
                 lower_limit = -Q;
@@ -341,7 +336,7 @@ namespace WindowsFormsApplication1
             // The power starts at -Q-1, so the first multiply inside the loop gives exp(-iQθ).
             // Each column then holds dθ/(2π)·exp(i·mθ) for m=-Q..Q.
             ComplexNumber[] f_2 = MM.Pow(expAngle, -Qq - 1);
-            ComplexNumber[] f_0 = new ComplexNumber[AngleVector.Length];
+            ComplexNumber[] f_0;
             ComplexNumber[,] ExpFourier = new ComplexNumber[AngleVector.Length, 2 * Qq + 1];
             // The θ=0 sample is zeroed so that the duplicated endpoint of a grid that closes the
             // circle is not counted twice in the sum.
@@ -412,7 +407,6 @@ namespace WindowsFormsApplication1
         private ComplexNumber[] Tridiagonal(ref ComplexNumber[] bb, ref ComplexNumber[] d, ref ComplexNumber[] EfCol_qq, ComplexNumber k0_delta_z_2)
         {
             ComplexNumber denom;
-            denom = new ComplexNumber();
 
 
 
@@ -442,12 +436,9 @@ namespace WindowsFormsApplication1
 
         private void Coefficients(ref ComplexNumber[,] kV, ComplexNumber gamma, double delta_r_k_2, ref double[] RadialVector)
         {
-            double delta_r = RadialVector[1];
-            ComplexNumber[] conj_kV = new ComplexNumber[RadialVectorLen];
-            conj_kV = MM.ColumnOf(ref kV, Q);
+            ComplexNumber[] conj_kV = MM.ColumnOf(ref kV, Q);
             ComplexNumber ii2Gam, two_delta_k_2n2;
             // n = 1..size,
-            ComplexNumber i_minus = new ComplexNumber(-1, 0);
             two_delta_k_2n2 = (delta_r_k_2 * (Ref_Index * Ref_Index));
             double n1, n2;
             for (int n = 1; n < RadialVectorLen; n++)
