@@ -443,7 +443,7 @@ namespace WindowsFormsApplication1
             double n1, n2;
             for (int n = 1; n < RadialVectorLen; n++)
             {
-                n2 = 1.0 / Convert.ToDouble(2 * n);
+                n2 = 1.0 / (2 * n);
                 a[n] = 1.0 + n2;
                 c[n] = 1.0 - n2;
                 for (int j = -Q; j <= Q; j++)
