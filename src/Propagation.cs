@@ -55,10 +55,10 @@ namespace WindowsFormsApplication1
 
 
             Delta_z = new ComplexNumber(delta_z, 0);
-            ComplexNumber i_minus = new ComplexNumber(-1, 0);
+            ComplexNumber minus_one = new ComplexNumber(-1, 0);
             // Multiplying by -1 and by i turns a real step into -i*dz. Any later use of the step
             // length must take its magnitude, as equivalent_delta_z does.
-            if (ImagZ) Delta_z = i_minus * Delta_z * CM.i;
+            if (ImagZ) Delta_z = minus_one * Delta_z * CM.i;
 
             if (NI || GS) MM.Initialize(ref AveOutputField, 0.0, 0.0);
 
@@ -208,7 +208,7 @@ namespace WindowsFormsApplication1
             k0_delta_z_2 = new ComplexNumber();
 
             ComplexNumber[] DE_RHS = new ComplexNumber[RadialVectorLen];
-            ComplexNumber i_minus = new ComplexNumber(-1, 0);
+            ComplexNumber minus_one = new ComplexNumber(-1, 0);
             ComplexNumber[] d = new ComplexNumber[RadialVectorLen];
             // d is the explicit half of the Crank–Nicolson step. d[0] stays at its default and
             // d[M] is forced to zero.
@@ -217,7 +217,7 @@ namespace WindowsFormsApplication1
                 ComplexNumber one = c[j] * (EfTemp[j + 1, qq]);
                 ComplexNumber two = (b[j, qq] - (2 * CM.i * gamma)) * EfTemp[j, qq];
                 ComplexNumber three = a[j] * (EfTemp[j - 1, qq]);
-                d[j] = i_minus * (one + two + three);
+                d[j] = minus_one * (one + two + three);
             }
             d[M].Re = 0; d[M].Im = 0;
             ComplexNumber[] EfCol_qq_1 = MM.ColumnOf(ref EfTemp, qq);
