@@ -81,15 +81,15 @@ namespace WindowsFormsApplication1
             double delta_r_k_2 = Math.Pow(delta_r * 2 * Math.PI / Wavelength, 2);
             CalculateKV(delta_r_k_2, ref KV, ref IndexMatrix, ref AngleVector, ref IndexMatrix2, ref GainMatrix, ref GainMatrix2, NI, GS, ref Exp_Fourier);
             Coefficients(ref KV, gamma, delta_r_k_2, ref RadialVector);
-            ComplexNumber[] Zero_Vector;
+            ComplexNumber[] rE_column;
             // calculating the temporary field Ef
             int c0 = -Q;
             // Each harmonic column is multiplied by r, so the solver works on r*E. divideBy_r
             // reverses this after propagation.
             while (c0 <= Q)
             {
-                Zero_Vector = MM.MultEbyE(RadialVector, MM.ColumnOf(ref Ef, c0 + Q));
-                MM.InsertColumn(ref Ef, ref Zero_Vector, c0 + Q);
+                rE_column = MM.MultEbyE(RadialVector, MM.ColumnOf(ref Ef, c0 + Q));
+                MM.InsertColumn(ref Ef, ref rE_column, c0 + Q);
                 c0++;
             }
 
@@ -99,48 +99,48 @@ namespace WindowsFormsApplication1
 
             //On Axis Irrad Stuff---------                
 
-            ComplexNumber E_count = new ComplexNumber(0, 0);
+            ComplexNumber E_axis_sum = new ComplexNumber(0, 0);
             for (c0 = 0; c0 <= 2 * Q; c0++)
             {
                 // 2*u1 - 0.5*u2 is the slope of u = r*E at r=0 estimated from u0=0, u1 and u2.
                 // Dividing by dr then gives E on the axis. Example: u1=1, u2=2 gives 2-1=1, so
                 // E(0)=1/dr.
-                E_count += (((2 * Ef[1, c0]) - (0.5 * Ef[2, c0])));
+                E_axis_sum += (((2 * Ef[1, c0]) - (0.5 * Ef[2, c0])));
             }
-            E_center[0] = (E_count / RadialVector[1]);
-            ComplexNumber[] NaN_Vector;
+            E_center[0] = (E_axis_sum / RadialVector[1]);
+            ComplexNumber[] profileField;
             double[] Intensity_Vector;
             if (RecordBeamProfile)
             {
-                NaN_Vector = PartialConstruction(ref Ef, ref AngleVector, ref RadialVector);
-                Intensity_Vector = MM.Intensity(ref NaN_Vector);
+                profileField = PartialConstruction(ref Ef, ref AngleVector, ref RadialVector);
+                Intensity_Vector = MM.Intensity(ref profileField);
                 MM.InsertColumn(ref BeamProfileMatrix, ref Intensity_Vector, 0);
             }
             //End of on axis stuff--------            
             double equivalent_delta_z;
 
-            int _201count = 0;
+            int sampleCount = 0;
             ComplexNumber[,] IndexMatrixTemp2 = new ComplexNumber[(2 * (RadialVectorLen)) - 1, (2 * (RadialVectorLen)) - 1];
             double[,] GainMatrixTemp2 = new double[(2 * (RadialVectorLen)) - 1, (2 * (RadialVectorLen)) - 1];
             // When NI or GS is set, SumField adds Ef/Nz at each step and so ends as the mean field
             // over all Nz steps.
             for (int c1 = 1; c1 <= Nz; c1++)//main loop
             {
-                E_count.Re = 0.0; E_count.Im = 0.0;
+                E_axis_sum.Re = 0.0; E_axis_sum.Im = 0.0;
                 //On Axis Irrad Stuff
                 if (((c1 / IradOnAxisLen) > 1.0) || (Nz < 201.0))// count up to 201, take equally spaced points 
                 {
-                    _201count++;
+                    sampleCount++;
                     for (c0 = 0; c0 <= 2 * Q; c0++)
                     {
-                        E_count += (((2 * Ef[1, c0]) - (0.5 * Ef[2, c0])));
+                        E_axis_sum += (((2 * Ef[1, c0]) - (0.5 * Ef[2, c0])));
                     }
-                    if (_201count < 201) E_center[_201count] = (E_count / RadialVector[1]);
-                    if (RecordBeamProfile && _201count < 201)
+                    if (sampleCount < 201) E_center[sampleCount] = (E_axis_sum / RadialVector[1]);
+                    if (RecordBeamProfile && sampleCount < 201)
                     {
-                        NaN_Vector = PartialConstruction(ref Ef, ref AngleVector, ref RadialVector);
-                        Intensity_Vector = MM.Intensity(ref NaN_Vector);
-                        MM.InsertColumn(ref BeamProfileMatrix, ref Intensity_Vector, _201count);
+                        profileField = PartialConstruction(ref Ef, ref AngleVector, ref RadialVector);
+                        Intensity_Vector = MM.Intensity(ref profileField);
+                        MM.InsertColumn(ref BeamProfileMatrix, ref Intensity_Vector, sampleCount);
                     }
                     IradOnAxisLen += OnAxisIradSteps;
                 }
