@@ -204,8 +204,8 @@ namespace WindowsFormsApplication1
             int qq = (int)objectParam;
             ComplexNumber[] EfCol_qq;
             int M = RadialGrids;
-            ComplexNumber k0_delta_z_2;
-            k0_delta_z_2 = new ComplexNumber();
+            ComplexNumber boundary_ratio;
+            boundary_ratio = new ComplexNumber();
 
             ComplexNumber[] DE_RHS = new ComplexNumber[RadialVectorLen];
             ComplexNumber minus_one = new ComplexNumber(-1, 0);
@@ -226,11 +226,11 @@ namespace WindowsFormsApplication1
             // to avoid dividing by zero or an amplifying boundary.
             if ((Math.Abs(CM.Magnitude(EfCol_qq_1[(M - 2)])) < Math.Abs(CM.Magnitude(EfCol_qq_1[(M - 1)]))) || (CM.Magnitude(EfCol_qq_1[(M - 2)]) == 0))
             {
-                k0_delta_z_2.Re = 1; k0_delta_z_2.Im = 0;
+                boundary_ratio.Re = 1; boundary_ratio.Im = 0;
             }
             else
             {
-                k0_delta_z_2 = EfCol_qq_1[(M - 1)] / EfCol_qq_1[(M - 2)];
+                boundary_ratio = EfCol_qq_1[(M - 1)] / EfCol_qq_1[(M - 2)];
             }
             if (SymmetricIndex)
             {
@@ -242,7 +242,7 @@ namespace WindowsFormsApplication1
             }
             ComplexNumber[] b_qq_col = MM.ColumnOf(ref b, qq);
             ComplexNumber[] f = MM.Sub(d, DE_RHS);
-            EfCol_qq = Tridiagonal(ref b_qq_col, ref f, ref EfCol_qq_1, k0_delta_z_2);
+            EfCol_qq = Tridiagonal(ref b_qq_col, ref f, ref EfCol_qq_1, boundary_ratio);
 
             MM.InsertColumn(ref Ef, ref EfCol_qq, qq);
             return qq;
@@ -404,7 +404,7 @@ namespace WindowsFormsApplication1
             return TempField;
         }
 
-        private ComplexNumber[] Tridiagonal(ref ComplexNumber[] bb, ref ComplexNumber[] d, ref ComplexNumber[] EfCol_qq, ComplexNumber k0_delta_z_2)
+        private ComplexNumber[] Tridiagonal(ref ComplexNumber[] bb, ref ComplexNumber[] d, ref ComplexNumber[] EfCol_qq, ComplexNumber boundary_ratio)
         {
             ComplexNumber denom;
 
@@ -425,12 +425,12 @@ namespace WindowsFormsApplication1
             }
             // Thomas-algorithm back substitution. The last unknown also obeys E[M] = ratio*E[M-1],
             // which closes the system at the outer edge. E[0] is left unchanged.
-            EfCol_qq[M - 1] = F[M] / (1 - k0_delta_z_2 * P[M]);
+            EfCol_qq[M - 1] = F[M] / (1 - boundary_ratio * P[M]);
             for (int i = M - 2; i >= 1; i--)
             {
                 EfCol_qq[i] = (P[i + 1] * EfCol_qq[i + 1]) + F[i + 1];
             }
-            EfCol_qq[M] = k0_delta_z_2 * EfCol_qq[M - 1];
+            EfCol_qq[M] = boundary_ratio * EfCol_qq[M - 1];
             return EfCol_qq;
         }
 
