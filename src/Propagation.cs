@@ -436,24 +436,24 @@ namespace WindowsFormsApplication1
 
         private void Coefficients(ref ComplexNumber[,] kV, ComplexNumber gamma, double delta_r_k_2, ref double[] RadialVector)
         {
-            ComplexNumber[] conj_kV = MM.ColumnOf(ref kV, Q);
-            ComplexNumber ii2Gam, two_delta_k_2n2;
+            ComplexNumber[] kV_0 = MM.ColumnOf(ref kV, Q);
+            ComplexNumber i_gamma, delta_r_k_2_n0_2;
             // n = 1..size,
-            two_delta_k_2n2 = (delta_r_k_2 * (Ref_Index * Ref_Index));
-            double n1, n2;
+            delta_r_k_2_n0_2 = (delta_r_k_2 * (Ref_Index * Ref_Index));
+            double one_minus_j2, inv_2n;
             for (int n = 1; n < RadialVectorLen; n++)
             {
-                n2 = 1.0 / (2 * n);
-                a[n] = 1.0 + n2;
-                c[n] = 1.0 - n2;
+                inv_2n = 1.0 / (2 * n);
+                a[n] = 1.0 + inv_2n;
+                c[n] = 1.0 - inv_2n;
                 for (int j = -Q; j <= Q; j++)
                 {
                     int j1 = j + Q;
-                    n1 = 1.0 - Math.Pow(j, 2);
-                    ii2Gam = CM.i * gamma;
+                    one_minus_j2 = 1.0 - Math.Pow(j, 2);
+                    i_gamma = CM.i * gamma;
                     // b adds the angular term (1-m^2)/n^2 for harmonic m, the reference-index
                     // term, i*gamma from the time step, and the zero-order KV term.
-                    b[n, j1] = (n1 / Math.Pow(n, 2)) - 2.0 - two_delta_k_2n2 + ii2Gam + conj_kV[n];
+                    b[n, j1] = (one_minus_j2 / Math.Pow(n, 2)) - 2.0 - delta_r_k_2_n0_2 + i_gamma + kV_0[n];
                 }
             }
         }
