@@ -335,18 +335,18 @@ namespace WindowsFormsApplication1
             ComplexNumber[] expAngle = MM.Exp(MM.Mult(CM.i, AngleVector));
             // The power starts at -Q-1, so the first multiply inside the loop gives exp(-iQθ).
             // Each column then holds dθ/(2π)·exp(i·mθ) for m=-Q..Q.
-            ComplexNumber[] f_2 = MM.Pow(expAngle, -Qq - 1);
-            ComplexNumber[] f_0;
+            ComplexNumber[] exp_m = MM.Pow(expAngle, -Qq - 1);
+            ComplexNumber[] column;
             ComplexNumber[,] ExpFourier = new ComplexNumber[AngleVector.Length, 2 * Qq + 1];
             // The θ=0 sample is zeroed so that the duplicated endpoint of a grid that closes the
             // circle is not counted twice in the sum.
-            f_2[0] = new ComplexNumber(0, 0);
+            exp_m[0] = new ComplexNumber(0, 0);
             double multiplier = AngleStep / (2 * Math.PI);
             for (int j2 = 0; j2 <= (2 * Qq); j2++)
             {
-                f_2 = MM.MultEbyE(f_2, expAngle);
-                f_0 = MM.Mult(multiplier, f_2);
-                MM.InsertColumn(ref ExpFourier, ref f_0, j2);
+                exp_m = MM.MultEbyE(exp_m, expAngle);
+                column = MM.Mult(multiplier, exp_m);
+                MM.InsertColumn(ref ExpFourier, ref column, j2);
             }
             return ExpFourier;
         }
