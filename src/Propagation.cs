@@ -399,7 +399,7 @@ namespace WindowsFormsApplication1
                 }
                 // The centre value is the mean of its two neighbours, because the axis sample
                 // divided by r is not used.
-                TempField[MidPoint] = (TempField[101] + TempField[99]) / 2;
+                TempField[MidPoint] = (TempField[MidPoint + 1] + TempField[MidPoint - 1]) / 2;
             }
             return TempField;
         }
