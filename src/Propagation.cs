@@ -43,7 +43,7 @@ namespace WindowsFormsApplication1
             b = new ComplexNumber[RadialVectorLen, 2 * Q + 1];
             c = new double[RadialVectorLen];
 
-            double IradOnAxisLen = OnAxisIradSteps;// seting default value for this stage.
+            double IradOnAxisLen = OnAxisIradSteps;// setting default value for this stage.
             SymmetricIndex = symmetricIndex;
 
             Wavelength = wavelength;
@@ -93,7 +93,7 @@ namespace WindowsFormsApplication1
                 c0++;
             }
 
-            // Multiytreaded_Stuff
+            // Multithreaded stuff
             System.Threading.Tasks.Task<int>[] task = new System.Threading.Tasks.Task<int>[(2 * Q + 1)];
             Func<object, int> step_function = step;
 
