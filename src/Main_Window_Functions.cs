@@ -329,7 +329,7 @@ namespace WindowsFormsApplication1
                         double n2 = Impedance;
                         // Each value is assigned as soon as it parses. A later parse failure
                         // therefore leaves the earlier values already changed.
-                        Wavelength = (double)(Double.Parse(form.textBox_wavelength.Text));
+                        Wavelength = Double.Parse(form.textBox_wavelength.Text);
                         // When the input is the current output, that field was computed on the old
                         // wavelength, so the change is reverted.
                         if ((Wavelength != p1) && (InputType == CurrentOutput))
@@ -337,8 +337,8 @@ namespace WindowsFormsApplication1
                             MessageBox.Show("Cannot change wavelength in this Input Mode");
                             Wavelength = p1;
                             }
-                        Bend_Radius = (double)(Double.Parse(form.textBox_Bend_Radius.Text));
-                        Max_Radius = (double)(Double.Parse(form.textBox_r_max.Text));
+                        Bend_Radius = Double.Parse(form.textBox_Bend_Radius.Text);
+                        Max_Radius = Double.Parse(form.textBox_r_max.Text);
                         // In that mode the grid of the carried-over field depends on Max_Radius,
                         // so this change is reverted too.
                         if ((Max_Radius != n1) && (InputType == CurrentOutput))
@@ -346,7 +346,7 @@ namespace WindowsFormsApplication1
                             MessageBox.Show("Cannot change Max Radius in this Input Mode");
                             Max_Radius = n1;
                             }
-                        Power = (double)(Double.Parse(form.textBox_Power.Text));
+                        Power = Double.Parse(form.textBox_Power.Text);
                         // In output-as-input mode the field is not regenerated. The reference
                         // power and peak are scaled by the same ratio, so relative readings stay
                         // consistent. For example, going from 1 to 2 doubles both.
@@ -356,7 +356,7 @@ namespace WindowsFormsApplication1
                             FirstInputPower = FirstInputPower * tmpRatio;
                             FirstPeakInIntensity = FirstPeakInIntensity * tmpRatio;
                             }
-                        Impedance = (double)(Double.Parse(form.textBox_impedance.Text));
+                        Impedance = Double.Parse(form.textBox_impedance.Text);
                         if ((Impedance != n2) && (InputType == CurrentOutput))
                             {
                             // Amplitude scales as sqrt(Impedance), so the carried-over field is
@@ -417,15 +417,15 @@ namespace WindowsFormsApplication1
                     {
                     try
                         {
-                        Rect_Width = (double)Double.Parse(form.textBox_X.Text);
-                        Rect_Height = (double)Double.Parse(form.textBox_Y.Text);
-                        Rect_Index0 = (double)Double.Parse(form.textBox_n0.Text);
-                        Rect_Waveguide_Gain = (double)Double.Parse(form.textBox_Rect_Waveguide_Gain.Text);
-                        Rect_Index1 = (double)Double.Parse(form.textBox_n1.Text);
-                        Rect_Index2 = (double)Double.Parse(form.textBox_n2.Text);
-                        Rect_Index3 = (double)Double.Parse(form.textBox_n3.Text);
-                        D_R = (double)Double.Parse(form.textBox_D.Text);
-                        Silica_Loss = (double)Double.Parse(form.textBox_Silica_Loss.Text);
+                        Rect_Width = Double.Parse(form.textBox_X.Text);
+                        Rect_Height = Double.Parse(form.textBox_Y.Text);
+                        Rect_Index0 = Double.Parse(form.textBox_n0.Text);
+                        Rect_Waveguide_Gain = Double.Parse(form.textBox_Rect_Waveguide_Gain.Text);
+                        Rect_Index1 = Double.Parse(form.textBox_n1.Text);
+                        Rect_Index2 = Double.Parse(form.textBox_n2.Text);
+                        Rect_Index3 = Double.Parse(form.textBox_n3.Text);
+                        D_R = Double.Parse(form.textBox_D.Text);
+                        Silica_Loss = Double.Parse(form.textBox_Silica_Loss.Text);
                         // The layout type is set before the index files are generated, so they are
                         // built for the rectangular guide.
                         CD = Rectangle;
@@ -486,39 +486,39 @@ namespace WindowsFormsApplication1
                         {
                         // The cladding index is stored as purely real, with any imaginary part
                         // cleared.
-                        Silica_Index.Re = (double)Double.Parse(form.textBox_CladdingIndex.Text);
+                        Silica_Index.Re = Double.Parse(form.textBox_CladdingIndex.Text);
                         Silica_Index.Im = 0.0;
-                        Silica_Loss = (double)Double.Parse(form.textBox_SilicaLoss.Text);
+                        Silica_Loss = Double.Parse(form.textBox_SilicaLoss.Text);
                         // All seven entries of each ring array are parsed regardless of
                         // Core_Rings. Only the rings in use affect the checks below.
                         Core_Rings = System.Convert.ToInt32(form.numericUpDown_Rings.Value);
-                        Core_Ring_Radius[1] = (double)Double.Parse(form.textBox_Radius_of_Ring_1.Text);
-                        Core_Ring_Radius[2] = (double)Double.Parse(form.textBox_Radius_of_Ring_2.Text);
-                        Core_Ring_Radius[3] = (double)Double.Parse(form.textBox_Radius_of_Ring_3.Text);
-                        Core_Ring_Radius[4] = (double)Double.Parse(form.textBox_Radius_of_Ring_4.Text);
-                        Core_Ring_Radius[5] = (double)Double.Parse(form.textBox_Radius_of_Ring_5.Text);
-                        Core_Ring_Radius[6] = (double)Double.Parse(form.textBox_Radius_of_Ring_6.Text);
-                        Core_Radius[0] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_0.Text);
-                        Core_Radius[1] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_1.Text);
-                        Core_Radius[2] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_2.Text);
-                        Core_Radius[3] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_3.Text);
-                        Core_Radius[4] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_4.Text);
-                        Core_Radius[5] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_5.Text);
-                        Core_Radius[6] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_6.Text);
-                        Core_Index[0] = (double)Double.Parse(form.textBox_Ref_Index_Ring_0.Text);
-                        Core_Index[1] = (double)Double.Parse(form.textBox_Ref_Index_Ring_1.Text);
-                        Core_Index[2] = (double)Double.Parse(form.textBox_Ref_Index_Ring_2.Text);
-                        Core_Index[3] = (double)Double.Parse(form.textBox_Ref_Index_Ring_3.Text);
-                        Core_Index[4] = (double)Double.Parse(form.textBox_Ref_Index_Ring_4.Text);
-                        Core_Index[5] = (double)Double.Parse(form.textBox_Ref_Index_Ring_5.Text);
-                        Core_Index[6] = (double)Double.Parse(form.textBox_Ref_Index_Ring_6.Text);
-                        Core_Gain[0] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_0.Text);
-                        Core_Gain[1] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_1.Text);
-                        Core_Gain[2] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_2.Text);
-                        Core_Gain[3] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_3.Text);
-                        Core_Gain[4] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_4.Text);
-                        Core_Gain[5] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_5.Text);
-                        Core_Gain[6] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_6.Text);
+                        Core_Ring_Radius[1] = Double.Parse(form.textBox_Radius_of_Ring_1.Text);
+                        Core_Ring_Radius[2] = Double.Parse(form.textBox_Radius_of_Ring_2.Text);
+                        Core_Ring_Radius[3] = Double.Parse(form.textBox_Radius_of_Ring_3.Text);
+                        Core_Ring_Radius[4] = Double.Parse(form.textBox_Radius_of_Ring_4.Text);
+                        Core_Ring_Radius[5] = Double.Parse(form.textBox_Radius_of_Ring_5.Text);
+                        Core_Ring_Radius[6] = Double.Parse(form.textBox_Radius_of_Ring_6.Text);
+                        Core_Radius[0] = Double.Parse(form.textBox_Radius_of_Cores_Ring_0.Text);
+                        Core_Radius[1] = Double.Parse(form.textBox_Radius_of_Cores_Ring_1.Text);
+                        Core_Radius[2] = Double.Parse(form.textBox_Radius_of_Cores_Ring_2.Text);
+                        Core_Radius[3] = Double.Parse(form.textBox_Radius_of_Cores_Ring_3.Text);
+                        Core_Radius[4] = Double.Parse(form.textBox_Radius_of_Cores_Ring_4.Text);
+                        Core_Radius[5] = Double.Parse(form.textBox_Radius_of_Cores_Ring_5.Text);
+                        Core_Radius[6] = Double.Parse(form.textBox_Radius_of_Cores_Ring_6.Text);
+                        Core_Index[0] = Double.Parse(form.textBox_Ref_Index_Ring_0.Text);
+                        Core_Index[1] = Double.Parse(form.textBox_Ref_Index_Ring_1.Text);
+                        Core_Index[2] = Double.Parse(form.textBox_Ref_Index_Ring_2.Text);
+                        Core_Index[3] = Double.Parse(form.textBox_Ref_Index_Ring_3.Text);
+                        Core_Index[4] = Double.Parse(form.textBox_Ref_Index_Ring_4.Text);
+                        Core_Index[5] = Double.Parse(form.textBox_Ref_Index_Ring_5.Text);
+                        Core_Index[6] = Double.Parse(form.textBox_Ref_Index_Ring_6.Text);
+                        Core_Gain[0] = Double.Parse(form.textbox_Gain_of_Cores_Ring_0.Text);
+                        Core_Gain[1] = Double.Parse(form.textbox_Gain_of_Cores_Ring_1.Text);
+                        Core_Gain[2] = Double.Parse(form.textbox_Gain_of_Cores_Ring_2.Text);
+                        Core_Gain[3] = Double.Parse(form.textbox_Gain_of_Cores_Ring_3.Text);
+                        Core_Gain[4] = Double.Parse(form.textbox_Gain_of_Cores_Ring_4.Text);
+                        Core_Gain[5] = Double.Parse(form.textbox_Gain_of_Cores_Ring_5.Text);
+                        Core_Gain[6] = Double.Parse(form.textbox_Gain_of_Cores_Ring_6.Text);
                         // Entry 0 of Cores_in_Ring is not read here; ring 0 is the single centre
                         // core.
                         Cores_in_Ring[1] = Int32.Parse(form.textBox_Cores_in_Ring_1.Text);
@@ -593,30 +593,30 @@ namespace WindowsFormsApplication1
                     {
                     try
                         {
-                        Silica_Index.Re = (double)Double.Parse(form.textBox_Cladding_Index.Text);
+                        Silica_Index.Re = Double.Parse(form.textBox_Cladding_Index.Text);
                         Silica_Index.Im = 0.0;
-                        Silica_Loss = (double)Double.Parse(form.textBox_Silica_Loss.Text);
+                        Silica_Loss = Double.Parse(form.textBox_Silica_Loss.Text);
                         Core_Rings = System.Convert.ToInt32(form.numericUpDown_Rings.Value);
-                        Pitch = (double)Double.Parse(form.textBox_Pitch.Text);
-                        Core_Radius[0] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_0.Text);
+                        Pitch = Double.Parse(form.textBox_Pitch.Text);
+                        Core_Radius[0] = Double.Parse(form.textBox_Radius_of_Cores_Ring_0.Text);
                         int i = 1;
                         // In the hex layout every ring past the centre shares one core radius.
                         // Only entries 1 to Core_Rings are filled.
-                        for (; i <= Core_Rings; i++) Core_Radius[i] = (double)Double.Parse(form.textBox_radius_of_remaining_cores.Text);
-                        Core_Index[0] = (double)Double.Parse(form.textBox_Ref_Index_Ring_0.Text);
-                        Core_Index[1] = (double)Double.Parse(form.textBox_Ref_Index_Ring_1.Text);
-                        Core_Index[2] = (double)Double.Parse(form.textBox_Ref_Index_Ring_2.Text);
-                        Core_Index[3] = (double)Double.Parse(form.textBox_Ref_Index_Ring_3.Text);
-                        Core_Index[4] = (double)Double.Parse(form.textBox_Ref_Index_Ring_4.Text);
-                        Core_Index[5] = (double)Double.Parse(form.textBox_Ref_Index_Ring_5.Text);
-                        Core_Index[6] = (double)Double.Parse(form.textBox_Ref_Index_Ring_6.Text);
-                        Core_Gain[0] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_0.Text);
-                        Core_Gain[1] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_1.Text);
-                        Core_Gain[2] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_2.Text);
-                        Core_Gain[3] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_3.Text);
-                        Core_Gain[4] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_4.Text);
-                        Core_Gain[5] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_5.Text);
-                        Core_Gain[6] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_6.Text);
+                        for (; i <= Core_Rings; i++) Core_Radius[i] = Double.Parse(form.textBox_radius_of_remaining_cores.Text);
+                        Core_Index[0] = Double.Parse(form.textBox_Ref_Index_Ring_0.Text);
+                        Core_Index[1] = Double.Parse(form.textBox_Ref_Index_Ring_1.Text);
+                        Core_Index[2] = Double.Parse(form.textBox_Ref_Index_Ring_2.Text);
+                        Core_Index[3] = Double.Parse(form.textBox_Ref_Index_Ring_3.Text);
+                        Core_Index[4] = Double.Parse(form.textBox_Ref_Index_Ring_4.Text);
+                        Core_Index[5] = Double.Parse(form.textBox_Ref_Index_Ring_5.Text);
+                        Core_Index[6] = Double.Parse(form.textBox_Ref_Index_Ring_6.Text);
+                        Core_Gain[0] = Double.Parse(form.textbox_Gain_of_Cores_Ring_0.Text);
+                        Core_Gain[1] = Double.Parse(form.textbox_Gain_of_Cores_Ring_1.Text);
+                        Core_Gain[2] = Double.Parse(form.textbox_Gain_of_Cores_Ring_2.Text);
+                        Core_Gain[3] = Double.Parse(form.textbox_Gain_of_Cores_Ring_3.Text);
+                        Core_Gain[4] = Double.Parse(form.textbox_Gain_of_Cores_Ring_4.Text);
+                        Core_Gain[5] = Double.Parse(form.textbox_Gain_of_Cores_Ring_5.Text);
+                        Core_Gain[6] = Double.Parse(form.textbox_Gain_of_Cores_Ring_6.Text);
                         CheckForIndexLessThanOne();
                         // Trailing rings whose index equals the cladding are dropped, counting
                         // down from the outermost. The i == tmpRings test stops at the first ring
@@ -684,30 +684,30 @@ namespace WindowsFormsApplication1
                     {
                     try
                         {
-                        Silica_Index.Re = (double)Double.Parse(form.textBox_Cladding_Index.Text);
+                        Silica_Index.Re = Double.Parse(form.textBox_Cladding_Index.Text);
                         Silica_Index.Im = 0.0;
-                        Silica_Loss = (double)Double.Parse(form.textBox_Silica_Loss.Text);
+                        Silica_Loss = Double.Parse(form.textBox_Silica_Loss.Text);
                         Core_Rings = System.Convert.ToInt32(form.numericUpDown_Rings.Value);
                         // The concentric layout uses six radii, 0 to 5, each being the outer edge
                         // of a layer.
-                        Core_Radius[0] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_0.Text);
-                        Core_Radius[1] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_1.Text);
-                        Core_Radius[2] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_2.Text);
-                        Core_Radius[3] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_3.Text);
-                        Core_Radius[4] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_4.Text);
-                        Core_Radius[5] = (double)Double.Parse(form.textBox_Radius_of_Cores_Ring_5.Text);
-                        Core_Index[0] = (double)Double.Parse(form.textBox_Ref_Index_Ring_0.Text);
-                        Core_Index[1] = (double)Double.Parse(form.textBox_Ref_Index_Ring_1.Text);
-                        Core_Index[2] = (double)Double.Parse(form.textBox_Ref_Index_Ring_2.Text);
-                        Core_Index[3] = (double)Double.Parse(form.textBox_Ref_Index_Ring_3.Text);
-                        Core_Index[4] = (double)Double.Parse(form.textBox_Ref_Index_Ring_4.Text);
-                        Core_Index[5] = (double)Double.Parse(form.textBox_Ref_Index_Ring_5.Text);
-                        Core_Gain[0] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_0.Text);
-                        Core_Gain[1] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_1.Text);
-                        Core_Gain[2] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_2.Text);
-                        Core_Gain[3] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_3.Text);
-                        Core_Gain[4] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_4.Text);
-                        Core_Gain[5] = (double)Double.Parse(form.textbox_Gain_of_Cores_Ring_5.Text);
+                        Core_Radius[0] = Double.Parse(form.textBox_Radius_of_Cores_Ring_0.Text);
+                        Core_Radius[1] = Double.Parse(form.textBox_Radius_of_Cores_Ring_1.Text);
+                        Core_Radius[2] = Double.Parse(form.textBox_Radius_of_Cores_Ring_2.Text);
+                        Core_Radius[3] = Double.Parse(form.textBox_Radius_of_Cores_Ring_3.Text);
+                        Core_Radius[4] = Double.Parse(form.textBox_Radius_of_Cores_Ring_4.Text);
+                        Core_Radius[5] = Double.Parse(form.textBox_Radius_of_Cores_Ring_5.Text);
+                        Core_Index[0] = Double.Parse(form.textBox_Ref_Index_Ring_0.Text);
+                        Core_Index[1] = Double.Parse(form.textBox_Ref_Index_Ring_1.Text);
+                        Core_Index[2] = Double.Parse(form.textBox_Ref_Index_Ring_2.Text);
+                        Core_Index[3] = Double.Parse(form.textBox_Ref_Index_Ring_3.Text);
+                        Core_Index[4] = Double.Parse(form.textBox_Ref_Index_Ring_4.Text);
+                        Core_Index[5] = Double.Parse(form.textBox_Ref_Index_Ring_5.Text);
+                        Core_Gain[0] = Double.Parse(form.textbox_Gain_of_Cores_Ring_0.Text);
+                        Core_Gain[1] = Double.Parse(form.textbox_Gain_of_Cores_Ring_1.Text);
+                        Core_Gain[2] = Double.Parse(form.textbox_Gain_of_Cores_Ring_2.Text);
+                        Core_Gain[3] = Double.Parse(form.textbox_Gain_of_Cores_Ring_3.Text);
+                        Core_Gain[4] = Double.Parse(form.textbox_Gain_of_Cores_Ring_4.Text);
+                        Core_Gain[5] = Double.Parse(form.textbox_Gain_of_Cores_Ring_5.Text);
                         CheckForIndexLessThanOne();
                         // Radii must not decrease outward. Each layer smaller than the one inside
                         // it is raised to 1e-6 above that radius. One message is shown per
