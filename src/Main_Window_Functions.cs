@@ -300,11 +300,11 @@ namespace WindowsFormsApplication1
         // 
         private void step1ToolStripMenuItem_Click(object sender, EventArgs e)
             {
-            // n1, p1, i1 and n2 keep the values from before the dialog, so each new entry can be
-            // compared against them.
-            double n1;
-            double p1;
-            double i1;
+            // old_Max_Radius, old_Wavelength, old_Power and old_Impedance keep the values from
+            // before the dialog, so each new entry can be compared against them.
+            double old_Max_Radius;
+            double old_Wavelength;
+            double old_Power;
 
             // While auto-propagate is on, the dialog is refused and no values change.
             if (AutoPropagate)
@@ -323,46 +323,46 @@ namespace WindowsFormsApplication1
                     {
                     try
                         {
-                        n1 = Max_Radius;
-                        p1 = Wavelength;
-                        i1 = Power;
-                        double n2 = Impedance;
+                        old_Max_Radius = Max_Radius;
+                        old_Wavelength = Wavelength;
+                        old_Power = Power;
+                        double old_Impedance = Impedance;
                         // Each value is assigned as soon as it parses. A later parse failure
                         // therefore leaves the earlier values already changed.
                         Wavelength = Double.Parse(form.textBox_wavelength.Text);
                         // When the input is the current output, that field was computed on the old
                         // wavelength, so the change is reverted.
-                        if ((Wavelength != p1) && (InputType == CurrentOutput))
+                        if ((Wavelength != old_Wavelength) && (InputType == CurrentOutput))
                             {
                             MessageBox.Show("Cannot change wavelength in this Input Mode");
-                            Wavelength = p1;
+                            Wavelength = old_Wavelength;
                             }
                         Bend_Radius = Double.Parse(form.textBox_Bend_Radius.Text);
                         Max_Radius = Double.Parse(form.textBox_r_max.Text);
                         // In that mode the grid of the carried-over field depends on Max_Radius,
                         // so this change is reverted too.
-                        if ((Max_Radius != n1) && (InputType == CurrentOutput))
+                        if ((Max_Radius != old_Max_Radius) && (InputType == CurrentOutput))
                             {
                             MessageBox.Show("Cannot change Max Radius in this Input Mode");
-                            Max_Radius = n1;
+                            Max_Radius = old_Max_Radius;
                             }
                         Power = Double.Parse(form.textBox_Power.Text);
                         // In output-as-input mode the field is not regenerated. The reference
                         // power and peak are scaled by the same ratio, so relative readings stay
                         // consistent. For example, going from 1 to 2 doubles both.
-                        if ((Power != i1) && (InputType == CurrentOutput))
+                        if ((Power != old_Power) && (InputType == CurrentOutput))
                             {
-                            var tmpRatio = Power / i1;
+                            var tmpRatio = Power / old_Power;
                             FirstInputPower = FirstInputPower * tmpRatio;
                             FirstPeakInIntensity = FirstPeakInIntensity * tmpRatio;
                             }
                         Impedance = Double.Parse(form.textBox_impedance.Text);
-                        if ((Impedance != n2) && (InputType == CurrentOutput))
+                        if ((Impedance != old_Impedance) && (InputType == CurrentOutput))
                             {
                             // Amplitude scales as sqrt(Impedance), so the carried-over field is
                             // rescaled to keep the same power. For example, going from 377 to 754
                             // multiplies it by about 1.414.
-                            InputField = MM.Mult(ref InputField, System.Math.Sqrt(Impedance / n2));
+                            InputField = MM.Mult(ref InputField, System.Math.Sqrt(Impedance / old_Impedance));
                             }
                         this.Cursor = Cursors.WaitCursor;
 
