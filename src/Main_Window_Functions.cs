@@ -256,12 +256,12 @@ namespace WindowsFormsApplication1
                 // This is the peak amplitude for the given power, sqrt(4*Impedance*P/(pi*r0^2)),
                 // since the irradiance |E|^2/(2*Impedance) integrates to P over the spot.
                 // Amplitude therefore scales as the square root of Impedance times power.
-                double b = System.Math.Sqrt(4.0 * Impedance * power / (Math.PI * System.Math.Pow(r0, 2.0)));
+                double peakAmplitude = System.Math.Sqrt(4.0 * Impedance * power / (Math.PI * System.Math.Pow(r0, 2.0)));
                 // This is the squared distance from the spot centre over r0^2. The polar point is
                 // converted to x = r*cos(phi), y = r*sin(phi). The field falls to 1/e at a
                 // distance of r0.
-                double c = (System.Math.Pow((r * System.Math.Cos(phi) - x_Offset), 2.0) + System.Math.Pow((r * System.Math.Sin(phi) - y_Offset), 2.0)) / System.Math.Pow(r0, 2.0);
-                gaussianFieldPoint.Re = b * System.Math.Exp(-c);
+                double distanceSquaredRatio = (System.Math.Pow((r * System.Math.Cos(phi) - x_Offset), 2.0) + System.Math.Pow((r * System.Math.Sin(phi) - y_Offset), 2.0)) / System.Math.Pow(r0, 2.0);
+                gaussianFieldPoint.Re = peakAmplitude * System.Math.Exp(-distanceSquaredRatio);
                 gaussianFieldPoint.Im = 0.0;
                 return gaussianFieldPoint;
                 }
@@ -278,19 +278,19 @@ namespace WindowsFormsApplication1
             double k0 = 2.0 * Math.PI * Silica_Index.Re / Wavelength;
             // The transverse wave-vector components are kx = k0*sin(tz)*cos(tx) and ky =
             // k0*sin(tz)*sin(tx).
-            double a = k0 * System.Math.Sin(Tilt_Angle_Z) * System.Math.Cos(Tilt_Angle_X);
-            double b = k0 * System.Math.Sin(Tilt_Angle_Z) * System.Math.Sin(Tilt_Angle_X);
-            ComplexNumber c = new ComplexNumber();
+            double kx = k0 * System.Math.Sin(Tilt_Angle_Z) * System.Math.Cos(Tilt_Angle_X);
+            double ky = k0 * System.Math.Sin(Tilt_Angle_Z) * System.Math.Sin(Tilt_Angle_X);
+            ComplexNumber exponent = new ComplexNumber();
             for (int i = 0; i < RadialVectorLen; i++)
                 {
                 for (int j = 0; j < AngleVectorLen; j++)
                     {
-                    // c is reused for every point, so its real part is reset each time. The factor
-                    // is then a pure phase, exp(i*(kx*x + ky*y)), and leaves the amplitude
+                    // exponent is reused for every point, so its real part is reset each time. The
+                    // factor is then a pure phase, exp(i*(kx*x + ky*y)), and leaves the amplitude
                     // unchanged.
-                    c.Re = 0.0;
-                    c.Im = RadialVector[i] * (a * System.Math.Cos(AngleVector[j]) + b * System.Math.Sin(AngleVector[j]));
-                    InputField[i, j] = InputField[i, j] * CM.Exp(c);
+                    exponent.Re = 0.0;
+                    exponent.Im = RadialVector[i] * (kx * System.Math.Cos(AngleVector[j]) + ky * System.Math.Sin(AngleVector[j]));
+                    InputField[i, j] = InputField[i, j] * CM.Exp(exponent);
                     }
                 }
             }
