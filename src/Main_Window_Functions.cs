@@ -71,7 +71,7 @@ namespace WindowsFormsApplication1
                                 }
                             }
                         else
-                        for (int y = 0; y < numberOfGaussians; y++)
+                        for (int spot = 0; spot < numberOfGaussians; spot++)
                             {
                             //*****************************************
                             //          Geometries 
@@ -81,73 +81,73 @@ namespace WindowsFormsApplication1
                             // Half the spacing puts the even layouts symmetric about the axis,
                             // with neighbours one full spacing apart. For example, spacing 10
                             // gives the 4-spot square corners at plus or minus 5.
-                            double ang_space = spacing / 2.0;
+                            double halfSpacing = spacing / 2.0;
                             // There are 4 spots in a 2x2 square, numbered row by row from the top
                             // left: 0 and 1 on top, 2 and 3 below.
                             if (numberOfGaussians == 4)
                                 {
-                                if (y == 0)
+                                if (spot == 0)
                                     {
-                                    x_Offset = -ang_space;
-                                    y_Offset = ang_space;
+                                    x_Offset = -halfSpacing;
+                                    y_Offset = halfSpacing;
                                     }
-                                if (y == 1)
+                                if (spot == 1)
                                     {
-                                    x_Offset = ang_space;
-                                    y_Offset = ang_space;
+                                    x_Offset = halfSpacing;
+                                    y_Offset = halfSpacing;
                                     }
-                                if (y == 2)
+                                if (spot == 2)
                                     {
-                                    x_Offset = -ang_space;
-                                    y_Offset = -ang_space;
+                                    x_Offset = -halfSpacing;
+                                    y_Offset = -halfSpacing;
                                     }
-                                if (y == 3)
+                                if (spot == 3)
                                     {
-                                    x_Offset = ang_space;
-                                    y_Offset = -ang_space;
+                                    x_Offset = halfSpacing;
+                                    y_Offset = -halfSpacing;
                                     }
                                 }
                             else if (numberOfGaussians == 9)
                                 {
-                                // The 3x3 grid is indexed y = row*3 + column, with row 0 on top.
+                                // The 3x3 grid is indexed spot = row*3 + column, with row 0 on top.
                                 // Columns sit at x = -spacing, 0, +spacing.
-                                if (y == 0 || y == 3 || y == 6) x_Offset = -spacing;
-                                if (y == 1 || y == 4 || y == 7) x_Offset = 0;
-                                if (y == 2 || y == 5 || y == 8) x_Offset = spacing;
+                                if (spot == 0 || spot == 3 || spot == 6) x_Offset = -spacing;
+                                if (spot == 1 || spot == 4 || spot == 7) x_Offset = 0;
+                                if (spot == 2 || spot == 5 || spot == 8) x_Offset = spacing;
                                 // Rows sit at y = +spacing, 0, -spacing, so spot 4 is the centre.
-                                if (y == 0 || y == 1 || y == 2) y_Offset = spacing;
-                                if (y == 3 || y == 4 || y == 5) y_Offset = 0;
-                                if (y == 6 || y == 7 || y == 8) y_Offset = -spacing;
+                                if (spot == 0 || spot == 1 || spot == 2) y_Offset = spacing;
+                                if (spot == 3 || spot == 4 || spot == 5) y_Offset = 0;
+                                if (spot == 6 || spot == 7 || spot == 8) y_Offset = -spacing;
                                 }
                             else if (numberOfGaussians == 16)
                                 {
                                 // The 4x4 grid has rows at +/-spacing/2 and +/-3*spacing/2. For
-                                // example, spacing 10 gives rows at 15, 5, -5 and -15, indexed y =
-                                // row*4 + column from the top left.
-                                if (y == 0 || y == 1 || y == 2 || y == 3) y_Offset = spacing + ang_space;
-                                if (y == 4 || y == 5 || y == 6 || y == 7) y_Offset = ang_space;
-                                if (y == 8 || y == 9 || y == 10 || y == 11) y_Offset = -ang_space;
-                                if (y == 12 || y == 13 || y == 14 || y == 15) y_Offset = -spacing - ang_space;
+                                // example, spacing 10 gives rows at 15, 5, -5 and -15, indexed
+                                // spot = row*4 + column from the top left.
+                                if (spot == 0 || spot == 1 || spot == 2 || spot == 3) y_Offset = spacing + halfSpacing;
+                                if (spot == 4 || spot == 5 || spot == 6 || spot == 7) y_Offset = halfSpacing;
+                                if (spot == 8 || spot == 9 || spot == 10 || spot == 11) y_Offset = -halfSpacing;
+                                if (spot == 12 || spot == 13 || spot == 14 || spot == 15) y_Offset = -spacing - halfSpacing;
                                 // Columns follow the same four values as the rows, left to right:
                                 // -15, -5, 5, 15 for spacing 10.
-                                if (y == 0 || y == 4 || y == 8 || y == 12) x_Offset = -spacing - ang_space;
-                                if (y == 1 || y == 5 || y == 9 || y == 13) x_Offset = -ang_space;
-                                if (y == 2 || y == 6 || y == 10 || y == 14) x_Offset = ang_space;
-                                if (y == 3 || y == 7 || y == 11 || y == 15) x_Offset = spacing + ang_space;
+                                if (spot == 0 || spot == 4 || spot == 8 || spot == 12) x_Offset = -spacing - halfSpacing;
+                                if (spot == 1 || spot == 5 || spot == 9 || spot == 13) x_Offset = -halfSpacing;
+                                if (spot == 2 || spot == 6 || spot == 10 || spot == 14) x_Offset = halfSpacing;
+                                if (spot == 3 || spot == 7 || spot == 11 || spot == 15) x_Offset = spacing + halfSpacing;
                                 }
                             else if (numberOfGaussians == 6)
                                 {
                                 // Six spots sit on a circle of radius spacing in 60 degree steps,
-                                // starting on the +x axis. For example, y = 1 gives (spacing/2,
+                                // starting on the +x axis. For example, spot = 1 gives (spacing/2,
                                 // spacing*sqrt(3)/2).
-                                x_Offset = spacing * System.Math.Cos(y * System.Math.PI / 3.0);
-                                y_Offset = spacing * System.Math.Sin(y * System.Math.PI / 3.0);
+                                x_Offset = spacing * System.Math.Cos(spot * System.Math.PI / 3.0);
+                                y_Offset = spacing * System.Math.Sin(spot * System.Math.PI / 3.0);
                                 }
                             }
 
                             //*****************************************
                             if (AdjustPhases && numberOfGaussians != 6)
-                                tmpPhase = findPhaseForReImagingWaveguide(numberOfGaussians, 1, y);
+                                tmpPhase = findPhaseForReImagingWaveguide(numberOfGaussians, 1, spot);
                             else
                                 tmpPhase = 0.0;
                             // Every layout spot has its waist at the input plane (waist location
