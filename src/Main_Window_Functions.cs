@@ -197,8 +197,8 @@ namespace WindowsFormsApplication1
                 //                       6      7      8
                 //               
                 if (q == 0 || q == 2 || q == 6 || q == 8) PhaseFactor = 0.0;
-                if (q == 1 || q == 3 || q == 5 || q == 7) PhaseFactor = -1.0471975511965976;            // -pi/3
-                if (q == 4) PhaseFactor = -2.0943951023931953;            // -2pi/3
+                if (q == 1 || q == 3 || q == 5 || q == 7) PhaseFactor = -System.Math.PI / 3.0;
+                if (q == 4) PhaseFactor = -2.0 * System.Math.PI / 3.0;
                 }
 
             // In the 4x4 layout, corners, edge spots and the inner four each get their own phase.
