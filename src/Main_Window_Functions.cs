@@ -714,13 +714,13 @@ namespace WindowsFormsApplication1
                         // adjusted layer.
                         for (int i = 0; i < Core_Rings; i++)
                             {
-                            bool OutterWasSmaller = false;
+                            bool OuterWasSmaller = false;
                             if (Core_Radius[i] > Core_Radius[i + 1])
                                 {
                                 Core_Radius[i + 1] = Core_Radius[i] + 1.0E-06;
-                                OutterWasSmaller = true;
+                                OuterWasSmaller = true;
                                 }
-                            if (OutterWasSmaller) MessageBox.Show("One outter core was smaller than an inner core so I adjusted it.", Warning);
+                            if (OuterWasSmaller) MessageBox.Show("One outter core was smaller than an inner core so I adjusted it.", Warning);
                             }
                         CD = Concentric;
                         TaperedFiber = false;
