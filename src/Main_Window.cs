@@ -84,16 +84,16 @@ namespace WindowsFormsApplication1
                     CheckForIndexLessThanOne();
                     CD = SegmentedHex;
                     // The body runs only when Seg_Core_Rings is 0 or 1, running twice for 0 and
-                    // once for 1. Each pass gives every core slot of ring z + 1 (from the count
-                    // for z up to the count for z + 1) the cladding index, so the unused rings
-                    // match the surrounding glass.
-                    for (int z = Seg_Core_Rings; z < 2; z++)
+                    // once for 1. Each pass gives the cores of ring number ring + 1 (slots
+                    // startCore up to endCore, the core counts for ring and ring + 1 rings) the
+                    // cladding index, so the unused rings match the surrounding glass.
+                    for (int ring = Seg_Core_Rings; ring < 2; ring++)
                     {
                         // TaperedFiber still holds its previous value here, because it is only
                         // cleared after this loop.
-                        int a = HC_Tools.findNumberOfCores(z + 1, CD, TaperedFiber, Cores_in_Ring);
-                        int b = HC_Tools.findNumberOfCores(z, CD, TaperedFiber, Cores_in_Ring);
-                        for (int i = b; i < a; i++)
+                        int endCore = HC_Tools.findNumberOfCores(ring + 1, CD, TaperedFiber, Cores_in_Ring);
+                        int startCore = HC_Tools.findNumberOfCores(ring, CD, TaperedFiber, Cores_in_Ring);
+                        for (int i = startCore; i < endCore; i++)
                             Seg_HexCoreIndex[i] = Silica_Index.Re;
                     }
                     // Must be cleared before the files are generated so the rebuild treats this as
