@@ -674,11 +674,11 @@ namespace WindowsFormsApplication1
             {
                 try
                 {
-                    double e_z = double.Parse(ask.textBox_Prop_Step_Size.Text);
+                    double stepSize = double.Parse(ask.textBox_Prop_Step_Size.Text);
                     Z = double.Parse(ask.textBox_Prop_Distance.Text);
                     // Z and Delta_z are fitted together from the requested distance and step, and
                     // the returned Z replaces the one typed in.
-                    Z = CalculateZandDeltaZ(Z, e_z);
+                    Z = CalculateZandDeltaZ(Z, stepSize);
                     // The output is kept during auto propagation or when the input is the output,
                     // so propagation can continue from it.
                     if (!AutoPropagate)
