@@ -498,9 +498,8 @@ namespace WindowsFormsApplication1
                 string info;
                 // The companion file replaces everything from the last dot onward, so "run.igx" is
                 // paired with "run.txt".
-                int igx_loc = ask.FileName.LastIndexOf('.');
-                string new_loc = ask.FileName.Remove(igx_loc);
-                string info_loc = new_loc + ".txt";
+                int dot_loc = ask.FileName.LastIndexOf('.');
+                string info_loc = ask.FileName.Remove(dot_loc) + ".txt";
                 try
                 {
                     button_Propagate.Enabled = false;
@@ -508,7 +507,7 @@ namespace WindowsFormsApplication1
                     {
                         // The first line is skipped. The grid length is the number found on the
                         // second line.
-                        info = sr.ReadLine();
+                        sr.ReadLine();
                         info = sr.ReadLine();
                         int length_of_file = int.Parse(findNumberInString(info));
                         sr.Close();
