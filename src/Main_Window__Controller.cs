@@ -253,9 +253,7 @@ namespace WindowsFormsApplication1
 
         private double v(double na, double radius)
         {
-            double vv = 0;
-            vv = 2*Math.PI * (radius / Wavelength) * na;
-            return vv;
+            return 2*Math.PI * (radius / Wavelength) * na;
         }
     }
 }
