@@ -195,8 +195,6 @@ namespace WindowsFormsApplication1
             if (Imag_Z)
                 max_Delta_z = 10;
 
-            double actualZ;
-
             bool dataFixed = false;
             if (delta_z < min_Delta_z)
             {
@@ -214,14 +212,13 @@ namespace WindowsFormsApplication1
                 dataFixed = true;
             }
 
-            actualZ = z;
             Delta_z = delta_z;
 
             if (dataFixed)
                 MessageBox.Show("I made some necessary changes.", Information);
 
-            Nz = System.Convert.ToInt32(Math.Truncate(actualZ * 1.0000001 / Delta_z));
-            actualZ = Nz * Delta_z;
+            Nz = System.Convert.ToInt32(Math.Truncate(z * 1.0000001 / Delta_z));
+            double actualZ = Nz * Delta_z;
 
             calculateOnAxisISteps();
 
