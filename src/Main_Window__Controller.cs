@@ -86,8 +86,8 @@ namespace WindowsFormsApplication1
                 for (int j = 0; j < AngleVectorLen; j++)
                 {
                     double x = RadialVector[i] * Math.Cos(AngleVector[j]);
-                    double beta = Math.Sqrt(1 + (2 * x / bend));
-                    NewIndex[i, j] = IndexMatrix[i, j] * beta;
+                    double bendFactor = Math.Sqrt(1 + (2 * x / bend));
+                    NewIndex[i, j] = IndexMatrix[i, j] * bendFactor;
                 }
             }
             return NewIndex;
