@@ -354,8 +354,7 @@ namespace WindowsFormsApplication1
                 MessageBox.Show(PauseAPMessage, Notice);
             else
             {
-                DialogResult click = DialogResult.None;
-                click = DialogResult.Yes;
+                DialogResult click = DialogResult.Yes;
                 if (!ProjectSaved)
                     click = MessageBox.Show("You have not saved your current project. Are you sure you want to open a different one?", Confirm, MessageBoxButtons.YesNo);
                 if (click == DialogResult.Yes)
@@ -449,7 +448,7 @@ namespace WindowsFormsApplication1
                                 {
                                     for (int i = 0; i < RadialVectorLen; i++)
                                         for (int j = 0; j < AngleVectorLen; j++)
-                                            TempInputField[i, j] = (ComplexNumber)formatter.Deserialize(fstream); ;
+                                            TempInputField[i, j] = (ComplexNumber)formatter.Deserialize(fstream);
                                     fstream.Close();
                                 }
                             }

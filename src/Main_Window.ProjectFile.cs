@@ -491,10 +491,8 @@ namespace WindowsFormsApplication1
         /// </summary>
         private string findVariableInString(string fileLine)
         {
-            String fileVariable = "";
             int index = fileLine.IndexOf(':');
-            fileVariable = fileLine.Remove(index);
-            return fileVariable;
+            return fileLine.Remove(index);
         }
 
         /// <summary>
