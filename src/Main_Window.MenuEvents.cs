@@ -462,7 +462,7 @@ namespace WindowsFormsApplication1
                             {
                                 if (NI2 || GS2)
                                     AdjustInputPowerLevel();
-                                numericUpDown_AutoPropTo.Value = Convert.ToDecimal(AutoPropTo);
+                                numericUpDown_AutoPropTo.Value = AutoPropTo;
                                 CheckBoxWithoutAction = true;
                                 radioButton_Auto_Yes.Checked = true;
                                 CheckBoxWithoutAction = false;
