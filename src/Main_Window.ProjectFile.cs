@@ -116,7 +116,7 @@ namespace WindowsFormsApplication1
                             // exact lowercase text "true" selects it, while bool.ToString writes
                             // "True".
                             if (foundNumber == "true")
-                                CD = "Rectangle";
+                                CD = Rectangle;
                             break;
                         case "Core_Rings":
                             Core_Rings = int.Parse(foundNumber);
