@@ -590,9 +590,9 @@ namespace WindowsFormsApplication1
                 saveFileDialog.AddExtension = true;
                 saveFileDialog.OverwritePrompt = true;
                 saveFileDialog.ValidateNames = true;
-                string temp = textBox_Project_Name.Text;
-                temp = removeCharacter(temp, '.', '_');
-                saveFileDialog.FileName = temp;
+                string suggestedName = textBox_Project_Name.Text;
+                suggestedName = replaceCharacter(suggestedName, '.', '_');
+                saveFileDialog.FileName = suggestedName;
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     try
@@ -600,32 +600,32 @@ namespace WindowsFormsApplication1
                         button_Propagate.Enabled = false;
                         saveData(saveFileDialog.FileName);
                         int indexOfDot = saveFileDialog.FileName.LastIndexOf('.');
-                        string temp2 = saveFileDialog.FileName.Remove(indexOfDot); // we have '.txt' to remove.
-                        ProjectDirectoryAndFileName = temp2;
-                        int indexOfLastSlash = temp2.LastIndexOf('\\');
-                        if (indexOfLastSlash > 0) textBox_Project_Name.Text = temp2.Substring(indexOfLastSlash+1);
-                        Stream fstream = File.Open(temp2 + ".igx", FileMode.Create);
+                        string basePath = saveFileDialog.FileName.Remove(indexOfDot); // we have '.txt' to remove.
+                        ProjectDirectoryAndFileName = basePath;
+                        int indexOfLastSlash = basePath.LastIndexOf('\\');
+                        if (indexOfLastSlash > 0) textBox_Project_Name.Text = basePath.Substring(indexOfLastSlash+1);
+                        Stream fstream = File.Open(basePath + ".igx", FileMode.Create);
                         for (int i = 0; i < RadialVectorLen; i++)
                             for (int j = 0; j < AngleVectorLen; j++)
                                 formatter.Serialize(fstream, InputField[i, j]);
                         fstream.Close();
-                        fstream = File.Open(temp2 + ".itx", FileMode.Create);
+                        fstream = File.Open(basePath + ".itx", FileMode.Create);
                         for (int i = 0; i < RadialVectorLen; i++)
                             for (int j = 0; j < AngleVectorLen; j++)
                                 formatter.Serialize(fstream, TempInputField[i, j]);
                         fstream.Close();
-                        fstream = File.Open(temp2 + ".ogx", FileMode.Create);
+                        fstream = File.Open(basePath + ".ogx", FileMode.Create);
                         for (int i = 0; i < RadialVectorLen; i++)
                             for (int j = 0; j < AngleVectorLen; j++)
                                 formatter.Serialize(fstream, OutputField[i, j]);
                         fstream.Close();
-                        fstream = File.Open(temp2 + ".agx", FileMode.Create);
+                        fstream = File.Open(basePath + ".agx", FileMode.Create);
                         for (int i = 0; i < 201; i++)
                             formatter.Serialize(fstream, E_center[i]);
                         fstream.Close();
                         if (RecordBeamProfile)
                         {
-                            fstream = File.Open(temp2 + ".pgx", FileMode.Create);
+                            fstream = File.Open(basePath + ".pgx", FileMode.Create);
                             for (int i = 0; i < 201; i++)
                                 for (int j = 0; j < 201; j++)
                                     formatter.Serialize(fstream, BeamProfileMatrix[i, j]);
@@ -643,22 +643,22 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private string removeCharacter(string inputString, char removeCharacter, 
+        private string replaceCharacter(string inputString, char oldChar, 
             char replaceChar)
         {
-            string temp = inputString;
-            int indexOfDot = inputString.IndexOf(removeCharacter);
-            if (indexOfDot > 0)
+            string result = inputString;
+            int index = inputString.IndexOf(oldChar);
+            if (index > 0)
             {
                 do
                 {
-                    string leftOver = temp.Substring(indexOfDot + 1);
-                    temp = temp.Remove(indexOfDot);
-                    temp = temp + replaceChar + leftOver;
-                    indexOfDot = temp.IndexOf(removeCharacter);
-                } while (indexOfDot > 0);
+                    string leftOver = result.Substring(index + 1);
+                    result = result.Remove(index);
+                    result = result + replaceChar + leftOver;
+                    index = result.IndexOf(oldChar);
+                } while (index > 0);
             }
-            return temp;
+            return result;
         }
 
         private void Save_Images_ToolStripMenuItem_Click(object sender, EventArgs e)
