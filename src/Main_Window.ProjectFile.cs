@@ -356,7 +356,7 @@ namespace WindowsFormsApplication1
                     int index;
 
                     // Contains also matches the plain "Waist_Radius2" name, whose character before
-                    // the colon is '2', so with more than two Gaussians that line also writes slot
+                    // the colon is '2', so unless NumberOfGaussians is 2 that line also writes slot
                     // 2 after the switch has set slot 0.
                     if (foundVariable.Contains("Waist_Radius2"))
                     {
@@ -422,10 +422,9 @@ namespace WindowsFormsApplication1
 
                     int index2;
 
-                    // Core_Ring_Radius must be tested before Core_Radius, because the else-if
-                    // chain stops at the first match and the checks are ordered this way. A
-                    // Core_Ring_Radius line also contains "Core_Radius"-like text only if the
-                    // names overlap, so keep the more specific names first.
+                    // None of these names contains another (Core_Ring_Radius does not contain
+                    // "Core_Radius"), so a line matches at most one test and the order of the
+                    // else-if chain does not change which array is written.
                     if (foundVariable.Contains("Core_Ring_Radius"))
                     {
                         index = int.Parse(fileReadLine[fileReadLine.IndexOf(':') - 1].ToString());
