@@ -683,7 +683,7 @@ namespace WindowsFormsApplication1
             button_Propagate.Enabled = true;
         }
 
-        private void disableAutoPropPowerStuff()
+        private void disableAutoPropButtons()
         {
             button_Pause.Enabled = false;
             button_Reset.Enabled = false;
@@ -764,7 +764,7 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private void makeAllVandNALabesInvisible()
+        private void makeAllVandNALabelsInvisible()
         {
             label_NA.Visible = false;
             label_V.Visible = false;
@@ -924,7 +924,7 @@ namespace WindowsFormsApplication1
             else
                 label_core_gain.Text = "0";
 
-            makeAllVandNALabesInvisible();
+            makeAllVandNALabelsInvisible();
 
             // Hole-lattice fibers use the nFSM-based NA and V shown in the next branch; leaky ones
             // keep the simple values.
@@ -1014,7 +1014,7 @@ namespace WindowsFormsApplication1
             }
             else if (!AutoPropagate)
             {
-                disableAutoPropPowerStuff();
+                disableAutoPropButtons();
                 radioButton_Auto_No.Checked = true;
             }
             displayPowerAndPeakI();
@@ -1068,7 +1068,7 @@ namespace WindowsFormsApplication1
             }
             else if (!AutoPropagate)
             {
-                disableAutoPropPowerStuff();
+                disableAutoPropButtons();
             }
             // The work is deferred to a timer tick so the form can repaint the reset progress bar
             // before the long calculation starts.

@@ -449,7 +449,7 @@ namespace WindowsFormsApplication1
 				this.label_AutoProbCount.Visible = false;
 				this.label_run_count.Visible = false;
 				this.progressBar1.Visible = false;
-				this.disableAutoPropPowerStuff();
+				this.disableAutoPropButtons();
 				this.button_Pause.Enabled = false;
 				this.button_Reset.Enabled = false;
 				this.button_Pause.Text = "Start";
