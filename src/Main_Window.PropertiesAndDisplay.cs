@@ -140,8 +140,8 @@ namespace WindowsFormsApplication1
             halfD = minimumQtoCheck;
             D = 2 * halfD + 1;
             ComplexNumber[,] Emk = new ComplexNumber[RadialVectorLen, D];
-            ComplexNumber[,] D2Y1 = Prop.ExpFourier(halfD, ref AngleVector);
-            Emk = MM.Mult(ref InputField, ref D2Y1);  // projection of initial field onto the basis functions
+            ComplexNumber[,] fourierBasis = Prop.ExpFourier(halfD, ref AngleVector);
+            Emk = MM.Mult(ref InputField, ref fourierBasis);  // projection of initial field onto the basis functions
             double MaxField = CM.Magnitude(MM.Max(ref Emk));
             m = 0;
             // Scans only the non-negative orders, from column halfD upward. m ends up as the
@@ -471,7 +471,7 @@ namespace WindowsFormsApplication1
         private double indexOfSegRing(int Ring)
         {
             double SegRingIndex = Silica_Index.Re;
-            double Sumbin = 0;
+            double indexSum = 0;
             if (Ring == 0) //center cores
             {
                 SegRingIndex = Seg_HexCoreIndex[0];
@@ -485,10 +485,10 @@ namespace WindowsFormsApplication1
                 // NumCores-1, so the array must hold at least the cumulative count for ring 2.
                 for (int i = LastCores; i < NumCores; i++)
                 {
-                    Sumbin += Seg_HexCoreIndex[i];
+                    indexSum += Seg_HexCoreIndex[i];
                 }
                 // If the ring holds no cores, NumCoresInRing is 0 and this gives NaN.
-                SegRingIndex = Sumbin / NumCoresInRing;
+                SegRingIndex = indexSum / NumCoresInRing;
             }
             else if (Ring > 2)
             {

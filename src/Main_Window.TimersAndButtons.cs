@@ -330,20 +330,20 @@ namespace WindowsFormsApplication1
 			}
 		}
 		
-		private double calculateEffIndex(ref ComplexNumber [,] fieldFile)
+		private double calculateEffIndex(ref ComplexNumber [,] field)
 		{
 			// OutputPower here is the unscaled integral; the caller divides it by 2*Impedance
 			// afterwards.
-			OutputPower = MM.PowerInCylBeam2(ref fieldFile, RadialVector[1], Max_Radius);
+			OutputPower = MM.PowerInCylBeam2(ref field, RadialVector[1], Max_Radius);
 			
 			// neff = sqrt(numerator/power)*lambda/(2*pi), i.e. the propagation constant beta
 			// divided by k0.
-			double TempNumMaxError = MM.EffectiveIndexNumerator(ref fieldFile, ref IndexMatrix, RadialVector[1], Max_Radius, Wavelength);
-			TempNumMaxError = TempNumMaxError/OutputPower;
-			TempNumMaxError = System.Math.Sqrt(TempNumMaxError);
-			TempNumMaxError = TempNumMaxError*Wavelength/(2*Math.PI);
+			double effIndex = MM.EffectiveIndexNumerator(ref field, ref IndexMatrix, RadialVector[1], Max_Radius, Wavelength);
+			effIndex = effIndex/OutputPower;
+			effIndex = System.Math.Sqrt(effIndex);
+			effIndex = effIndex*Wavelength/(2*Math.PI);
 
-			return TempNumMaxError;
+			return effIndex;
 		}
 		
 		
@@ -555,8 +555,8 @@ namespace WindowsFormsApplication1
 		{
 			double Xpos = 0;
 			double Ypos = 0;
-			int Xvalue = 0;
-			int Yvalue = 0;
+			int radialIndex = 0;
+			int angleIndex = 0;
 			
 			double CursorPhase  = 0; // Cursor Phase
 			double CursorIntensity = 0; // Cursor Intensity
@@ -575,16 +575,16 @@ namespace WindowsFormsApplication1
 			// Assumes the picture's radius spans 100 pixels for the full radial grid. The index is
 			// clamped at the top but not at zero, because a radius and an angle in [0, 2*pi) are
 			// never negative.
-			Xvalue = Convert.ToInt32( Math.Sqrt(Xpos*Xpos+Ypos*Ypos)/(100.0)*(this.RadialVectorLen) );
+			radialIndex = Convert.ToInt32( Math.Sqrt(Xpos*Xpos+Ypos*Ypos)/(100.0)*(this.RadialVectorLen) );
 			
-			if(Xvalue > RadialVectorLen-1) Xvalue = RadialVectorLen-1;
+			if(radialIndex > RadialVectorLen-1) radialIndex = RadialVectorLen-1;
 			
-			Yvalue = Convert.ToInt32( ClickAngle/(2.0*Math.PI)*(this.AngleVectorLen) );
+			angleIndex = Convert.ToInt32( ClickAngle/(2.0*Math.PI)*(this.AngleVectorLen) );
 			
-			if(Yvalue > AngleVectorLen-1) Yvalue = AngleVectorLen-1;
+			if(angleIndex > AngleVectorLen-1) angleIndex = AngleVectorLen-1;
 			
-			CursorPhase	 = Math.Atan2(OutputField[Xvalue, Yvalue].Im, OutputField[Xvalue, Yvalue].Re);
-			CursorIntensity = CM.Intensity(OutputField[Xvalue, Yvalue])/(2.0*Impedance);
+			CursorPhase	 = Math.Atan2(OutputField[radialIndex, angleIndex].Im, OutputField[radialIndex, angleIndex].Re);
+			CursorIntensity = CM.Intensity(OutputField[radialIndex, angleIndex])/(2.0*Impedance);
 			this.textBox_IandPhase.Text = string.Format("{0:0.000E0}", CursorIntensity) + ",  " + string.Format("{0:0.000}", CursorPhase) + " radians";
 		}
 
