@@ -14,7 +14,6 @@ namespace WindowsFormsApplication1
 
         private double Veff() /*uses definition for MCF first found in "Adressing Technological Challenges in Multi-Core Optical Fiber Based Amplifiers for Space Division Multiplexed Communication Systems," B. Puttnam et al., Journal of Oct 2016, vol 34 num 2, p. 93-103*/
         {
-            double Veff = 0;
             double OmegaOverC = 2 * Math.PI / Wavelength;
             // Index 0 is the centre core and counts once. Each ring below adds its own core count
             // times (NA * radius)^2.
@@ -25,17 +24,14 @@ namespace WindowsFormsApplication1
 
             // Veff = (2*pi/Wavelength) * sqrt(sum of n_i (NA_i r_i)^2). Wavelength and the radii
             // must be in the same length unit, and a zero Wavelength gives infinity.
-            Veff = OmegaOverC * Math.Sqrt(RadicalSum);
-
-            return Veff;
+            return OmegaOverC * Math.Sqrt(RadicalSum);
         }
 
         private double Na(double coreIndex, double claddingIndex)
         {
             // The absolute value keeps the root real when the core index is below the cladding
             // index, so NA is never NaN, but it also can't show that guiding is lost.
-            double ret = Math.Sqrt(Math.Abs(Math.Pow(coreIndex, 2) - Math.Pow(claddingIndex, 2)));
-            return ret;
+            return Math.Sqrt(Math.Abs(Math.Pow(coreIndex, 2) - Math.Pow(claddingIndex, 2)));
         }
 
         private void CalculateNAandV(double coreIndex, double cladIndex, double coreRadius)
@@ -136,12 +132,10 @@ namespace WindowsFormsApplication1
 
             // Projects onto every order up to MaxQValue, so the returned order can never exceed
             // MaxQValue.
-            int minimumQtoCheck = MaxQValue;  //allows more mode angles to be taken into account than which would be determined by Q from index alone
-            halfD = minimumQtoCheck;
+            halfD = MaxQValue;  //allows more mode angles to be taken into account than which would be determined by Q from index alone
             D = 2 * halfD + 1;
-            ComplexNumber[,] Emk = new ComplexNumber[RadialVectorLen, D];
             ComplexNumber[,] fourierBasis = Prop.ExpFourier(halfD, ref AngleVector);
-            Emk = MM.Mult(ref InputField, ref fourierBasis);  // projection of initial field onto the basis functions
+            ComplexNumber[,] Emk = MM.Mult(ref InputField, ref fourierBasis);  // projection of initial field onto the basis functions
             double MaxField = CM.Magnitude(MM.Max(ref Emk));
             m = 0;
             // Scans only the non-negative orders, from column halfD upward. m ends up as the
@@ -160,9 +154,7 @@ namespace WindowsFormsApplication1
                     }
                 }
             }
-            D = m;  // maximum order for non-zero value completion of a ring
-
-            return D;
+            return m;  // maximum order for non-zero value completion of a ring
         }
 
         private bool IndexSymmetry()
@@ -1034,8 +1026,7 @@ namespace WindowsFormsApplication1
             // progress, so the user must confirm first.
             if (AutoPropagate && (NI2 || GS2) && NI2RunCount > 0)
             {
-                DialogResult dialogResult = MessageBox.Show("This will cause your simulation to start over. Are you sure you want that?", Confirm, MessageBoxButtons.YesNo);
-                if (dialogResult == DialogResult.No)
+                if (MessageBox.Show("This will cause your simulation to start over. Are you sure you want that?", Confirm, MessageBoxButtons.YesNo) == DialogResult.No)
                     return;
             }
 

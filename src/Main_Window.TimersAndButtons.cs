@@ -97,8 +97,7 @@ namespace WindowsFormsApplication1
 					System.DateTime d2 = System.DateTime.Now;
 					double TimeInMilliSec2 = 3600000 * d2.Hour + 60000 * d2.Minute + 1000 * d2.Second + d2.Millisecond;
 					
-					double DiffInMilliSec = TimeInMilliSec2 - TimeInMilliSec1;
-					this.label_Time.Text = DiffInMilliSec.ToString("") + " ms";
+					this.label_Time.Text = (TimeInMilliSec2 - TimeInMilliSec1).ToString("") + " ms";
 					this.ProjectSaved = false;
 					
 					// The counter is incremented before the output file name below is formed,
@@ -553,13 +552,13 @@ namespace WindowsFormsApplication1
 
 		private void PictureBox4_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			double Xpos = 0;
-			double Ypos = 0;
-			int radialIndex = 0;
-			int angleIndex = 0;
+			double Xpos;
+			double Ypos;
+			int radialIndex;
+			int angleIndex;
 			
-			double CursorPhase  = 0; // Cursor Phase
-			double CursorIntensity = 0; // Cursor Intensity
+			double CursorPhase; // Cursor Phase
+			double CursorIntensity; // Cursor Intensity
 
 			// Get the beam intensity and angle from the screen at the moment the mouse is clicked
 			// Calculate from screen pixel position to actual position
