@@ -972,7 +972,7 @@ namespace WindowsFormsApplication1
                 label_NormalizeWavelength.Text = String.Format("{0:0.000}", Pitch / Wavelength);
             }
 
-            label_CD.Text = CD.ToString();
+            label_CD.Text = CD;
 
             if (isPCF())
                 label_PCF.Text = "True";

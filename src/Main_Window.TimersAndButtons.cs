@@ -163,7 +163,7 @@ namespace WindowsFormsApplication1
 							FirstPeakInIntensity = PeakInIntensity;
 						}
 						
-						Acc_Z = Acc_Z + (double)(this.Nz*this.Delta_z);
+						Acc_Z = Acc_Z + this.Nz*this.Delta_z;
 					}
 					
 					if(!Imag_Z) DrawOutputImage(true);
