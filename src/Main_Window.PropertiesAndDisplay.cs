@@ -907,7 +907,7 @@ namespace WindowsFormsApplication1
             }
 
 
-            if (CD == Circular || CD == Hexagonal || CD == Concentric || CD == "Tapered Fiber" || CD == GradedIndex)
+            if (CD == Circular || CD == Hexagonal || CD == Concentric || CD == TaperedFiberType || CD == GradedIndex)
                 label_core_gain.Text = Core_Gain[0].ToString();
             else if (CD == Rectangle)
                 label_core_gain.Text = Rect_Waveguide_Gain.ToString();
