@@ -438,12 +438,12 @@ namespace WindowsFormsApplication1
                     clad_index1 = .94 * Silica_Index.Re; // A rough approximation that should be ok 
                 else
                 {
-                    clad_index1 = Silica_Index.Re; // define the index to be 1 if not in the two situations already defined
+                    clad_index1 = Silica_Index.Re; // the silica index if not in the two situations already defined
                 }
             }
             else
             {
-                clad_index1 = Silica_Index.Re; // define the index to be 1 if not in the situations already defined
+                clad_index1 = Silica_Index.Re; // the silica index if not in the situations already defined
             }
 
             return clad_index1;
@@ -962,7 +962,7 @@ namespace WindowsFormsApplication1
                 if (CD == Circular)
                     Pitch = Core_Ring_Radius[1];
                 label_d_over_pitch.Text = String.Format("{0:0.000}", (Core_Radius[1] * 2) / Pitch);
-                var nfsm = MC.find_nFSM(Wavelength, Silica_Index.Re, Core_Radius[1], Pitch, 1, 5000);  // changed from 2000 to 5000 greater resolution--more precision
+                var nfsm = MC.find_nFSM(Wavelength, Silica_Index.Re, Core_Radius[1], Pitch, 1, 5000);  // 5000 steps for more precision
                 label_nSFM_value.Text = String.Format("{0:0.00000}", nfsm);
 
                 var NAvalue = MC.findNAforPCF(Silica_Index.Re, nfsm);
@@ -1037,10 +1037,10 @@ namespace WindowsFormsApplication1
                 if (NI2 || GS2)
                 {
 
-                    // The saved original input goes into OutputField, and InputField is then reset
-                    // from it, so the chain restarts from the original beam.
+                    // InputField is reset from the saved original input, which is then copied into
+                    // OutputField as well, so the chain restarts from the original beam.
                     MM.Equals(ref TempInputField, ref InputField); // restore original input.
-                    MM.Equals(ref InputField, ref OutputField);    // assign last propagated outfield to beam into the fiber
+                    MM.Equals(ref InputField, ref OutputField);    // copy it into OutputField too
                     // Q depends on the input's angular content, so it has to be recomputed after
                     // the input changes.
                     Q = CalculateQ(); // Redetermine Q after the new input has been assigned

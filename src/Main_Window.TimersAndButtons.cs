@@ -598,8 +598,8 @@ namespace WindowsFormsApplication1
 			else
 			{
 				// Pressing Continue after a completed run, or with the target lowered to the
-				// count or below, starts a new one. NI2/GS2 keep the current input in
-				// TempInputField and feed the last output in as the new input.
+				// count or below, starts a new one. NI2/GS2 restore the original input from
+				// TempInputField and copy it into OutputField as well.
 				if(this.AutoPropCounts >= this.AutoPropTo)
 				{
 					AutoPropCounts = 0;
