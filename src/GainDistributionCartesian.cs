@@ -20,9 +20,7 @@ namespace WindowsFormsApplication1
         public static void Hexagonal(ref double[,] GainMatrix, double Silica_Loss, int Core_Rings, string CD, bool TaperedFiber, int[] Cores_in_Ring, double Pitch, int RadialVectorLen, double[] Core_Radius, double[] Core_Gain, double delta)
         {
             MM.Initialize(ref GainMatrix, -Silica_Loss);
-            int numOfCores = HC_Tools.findNumberOfCores(Core_Rings, CD, TaperedFiber, Cores_in_Ring);
-            Hex_Coordinate[] HexCoord = new Hex_Coordinate[numOfCores];
-            HexCoord = HC_Tools.loadHexagonalCoord(Core_Rings, CD, TaperedFiber, Cores_in_Ring);
+            Hex_Coordinate[] HexCoord = HC_Tools.loadHexagonalCoord(Core_Rings, CD, TaperedFiber, Cores_in_Ring);
             HexCoord = MM.Mult(HexCoord, Pitch);
 
             // %%%%%%%%%%%%%%%%%%%%%%% Calculation of Gain Profile %%%%%%%%%%%%%%%
@@ -153,8 +151,7 @@ namespace WindowsFormsApplication1
             // GainMatrix = Non-Linear Propagator's Gain Matrix
             double CR = d * Math.Tan(30.0 * (Math.PI / 180.0));
             int numOfCores = HC_Tools.findNumberOfCores(Seg_Core_Rings, "Segmented Hexagonal", false, Cores_in_Ring);
-            Hex_Coordinate[] HexCoord = new Hex_Coordinate[numOfCores];
-            HexCoord = HC_Tools.loadHexagonalCoord(Seg_Core_Rings, "Segmented Hexagonal", false, Cores_in_Ring);
+            Hex_Coordinate[] HexCoord = HC_Tools.loadHexagonalCoord(Seg_Core_Rings, "Segmented Hexagonal", false, Cores_in_Ring);
             HexCoord = MM.Mult(HexCoord, d);
             // Calculate Segmented Hexagonal, output GainMatrix
             // %%%%%%%%%%%%%%%%%%%%%%% Calculation of Gain Profile %%%%%%%%%%%%%%%
