@@ -41,19 +41,19 @@ namespace WindowsFormsApplication1
                     {
                         for (int k = 1; k <= Core_Rings; k++)
                         {
-                            int y = 0;
+                            int triangular = 0;
                             // Ring k holds hexagonal coordinate indices 1+6*T(k-1) through 6*T(k),
                             // where T is the triangular number. Example: k=2 covers 7..18.
                             // HexCoord must hold at least 6*T(Core_Rings)+1 entries.
-                            for (int i1 = 0; i1 < k; i1++) y += i1;
-                            int crn3 = 1 + (6 * y);
-                            y = 0;
-                            for (int i1 = 0; i1 <= k; i1++) y += i1;
-                            int cr2 = 6 * y;
-                            for (int Ring = crn3; Ring <= cr2; Ring++)
+                            for (int i1 = 0; i1 < k; i1++) triangular += i1;
+                            int firstCore = 1 + (6 * triangular);
+                            triangular = 0;
+                            for (int i1 = 0; i1 <= k; i1++) triangular += i1;
+                            int lastCore = 6 * triangular;
+                            for (int core = firstCore; core <= lastCore; core++)
                             {
-                                double Core_Ring_Radius = Math.Sqrt(Math.Pow(HexCoord[Ring].Xc, 2) + Math.Pow(HexCoord[Ring].Yc, 2));
-                                double Core_Ring_Angle = Math.Atan2(HexCoord[Ring].Yc, HexCoord[Ring].Xc);
+                                double Core_Ring_Radius = Math.Sqrt(Math.Pow(HexCoord[core].Xc, 2) + Math.Pow(HexCoord[core].Yc, 2));
+                                double Core_Ring_Angle = Math.Atan2(HexCoord[core].Yc, HexCoord[core].Xc);
                                 GainMatrix[i, j] = GainMatrix[i, j] + Circle(Math.Sqrt((X * X) + (Y * Y)), Math.Atan2(Y, X), Core_Radius[k], Core_Ring_Radius, Core_Ring_Angle, Core_Gain[k]);
                             }
                         }
