@@ -54,8 +54,8 @@ namespace WindowsFormsApplication1
                     for (int ring = 2; ring <= rings; ring++)
                     {
                         int sum = 0;
-                        int coreNum = 0;
-                        int rows = 0;
+                        int coreNum;
+                        int sideStart;
 
                         //first find the last number of cores on the last ring.
                         for (int index = 0; index < ring; ++index) sum += index;
@@ -75,10 +75,10 @@ namespace WindowsFormsApplication1
 
                         //First column away from the center is next ring's row 1:
                         //Add one to r:
-                        rows = coreNum;
+                        sideStart = coreNum;
                         // Each side loop runs exactly `ring` times and moves one unit. This loop
                         // moves right along the top edge.
-                        for (int core = rows; core <= ring - 1 + rows; core++)
+                        for (int core = sideStart; core <= ring - 1 + sideStart; core++)
                         {
                             hexagon[coreNum].Xc = hexagon[coreNum - 1].Xc + 1;
                             hexagon[coreNum].Yc = hexagon[coreNum - 1].Yc;
@@ -86,9 +86,9 @@ namespace WindowsFormsApplication1
                         }
 
                         //Fourth column from center, down to row r:
-                        rows = coreNum;
+                        sideStart = coreNum;
                         // Steps down and to the right along the upper right edge.
-                        for (int core = rows; core <= ring - 1 + rows; core++)
+                        for (int core = sideStart; core <= ring - 1 + sideStart; core++)
                         {
                             hexagon[coreNum].Xc = hexagon[coreNum - 1].Xc + 0.5;
                             hexagon[coreNum].Yc = hexagon[coreNum - 1].Yc - sin60;
@@ -96,9 +96,9 @@ namespace WindowsFormsApplication1
                         }
 
                         //Fifth column from center, down to row r:
-                        rows = coreNum;
+                        sideStart = coreNum;
                         // Steps down and to the left along the lower right edge.
-                        for (int core = rows; core <= ring - 1 + rows; core++)
+                        for (int core = sideStart; core <= ring - 1 + sideStart; core++)
                         {
                             hexagon[coreNum].Xc = hexagon[coreNum - 1].Xc - 0.5;
                             hexagon[coreNum].Yc = hexagon[coreNum - 1].Yc - sin60;
@@ -106,9 +106,9 @@ namespace WindowsFormsApplication1
                         }
 
                         //Sixth column from center, subtract one, down to row r:
-                        rows = coreNum;
+                        sideStart = coreNum;
                         // Steps left along the bottom edge.
-                        for (int core = rows; core <= ring - 1 + rows; core++)
+                        for (int core = sideStart; core <= ring - 1 + sideStart; core++)
                         {
                             hexagon[coreNum].Xc = hexagon[coreNum - 1].Xc - 1;
                             hexagon[coreNum].Yc = hexagon[coreNum - 1].Yc;
@@ -116,9 +116,9 @@ namespace WindowsFormsApplication1
                         }
 
                         //Send the beam up to row n again:
-                        rows = coreNum;
+                        sideStart = coreNum;
                         // Steps up and to the left along the lower left edge.
-                        for (int core = rows; core <= ring - 1 + rows; core++)
+                        for (int core = sideStart; core <= ring - 1 + sideStart; core++)
                         {
                             hexagon[coreNum].Xc = hexagon[coreNum - 1].Xc - 0.5;
                             hexagon[coreNum].Yc = hexagon[coreNum - 1].Yc + sin60;
@@ -126,11 +126,11 @@ namespace WindowsFormsApplication1
                         }
 
                         //Eighth column continues to follow the center column, back to row N:
-                        rows = coreNum;
+                        sideStart = coreNum;
                         // Runs ring-1 times, one fewer than the other sides, because the ring's
                         // first core already closes the loop. The ring therefore holds 1 + 5*ring
                         // + (ring-1) = 6*ring cores, which is 12 for ring 2.
-                        for (int core = rows; core <= ring - 2 + rows; core++)
+                        for (int core = sideStart; core <= ring - 2 + sideStart; core++)
                         {
                             hexagon[coreNum].Xc = hexagon[coreNum - 1].Xc + 0.5;
                             hexagon[coreNum].Yc = hexagon[coreNum - 1].Yc + sin60;
