@@ -8,12 +8,12 @@ namespace WindowsFormsApplication1
   /// </summary>
   public partial class Resolution : Form
   {
-    public Resolution( int R )
+    public Resolution( int radialVectorLen )
     {
       InitializeComponent();
-      radioButton1.Checked = R == 101;
-      radioButton2.Checked = R == 201;
-      radioButton3.Checked = R == 401;
+      radioButton1.Checked = radialVectorLen == 101;
+      radioButton2.Checked = radialVectorLen == 201;
+      radioButton3.Checked = radialVectorLen == 401;
     }
 
     private void InitializeComponent()
