@@ -1827,9 +1827,9 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// This copies vector1 into vector2 element by element, and vector2 must be at least as
-        /// long. It is an overload with ref arrays, not an equality test.
+        /// long.
         /// </summary>
-        public static void Equals(ref ComplexNumber[] vector1, ref ComplexNumber[] vector2) 
+        public static void Copy(ref ComplexNumber[] vector1, ref ComplexNumber[] vector2) 
         {
             int Rows = vector1.Length;
             for (int i = 0; i < Rows; i++)
@@ -1843,7 +1843,7 @@ namespace WindowsFormsApplication1
         /// This copies the values into Matrix2, which must already be allocated with at least
         /// Matrix1's shape.
         /// </summary>
-        public static void Equals(ref ComplexNumber[,] Matrix1, ref ComplexNumber[,] Matrix2) 
+        public static void Copy(ref ComplexNumber[,] Matrix1, ref ComplexNumber[,] Matrix2) 
         {
             int Rows = Matrix1.GetLength(0);
             int Cols = Matrix1.GetLength(1);

@@ -10,8 +10,8 @@ namespace WindowsFormsApplication1
     internal System.Windows.Forms.ToolStripMenuItem FileToolStripMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem openToolStripMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem saveFileToolStripMenuItem;
+    internal System.Windows.Forms.ToolStripMenuItem saveImagesToolStripMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
-    internal System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem1;
     internal System.Windows.Forms.ToolStripMenuItem step1ToolStripMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem step2ToolStripMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem rectangularToolStripMenuItem;
@@ -22,7 +22,7 @@ namespace WindowsFormsApplication1
     internal System.Windows.Forms.ToolStripMenuItem taperedFiberToolStripMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem quadraticIndexToolStripMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem step3ToolStripMenuItem;
-    internal System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+    internal System.Windows.Forms.ToolStripMenuItem gaussianToolStripMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem gaussian2ToolStripMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem FieldFileToolStripMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem calculatedModeForSingleCoreSIFToolStripMenuItem;
@@ -39,8 +39,8 @@ namespace WindowsFormsApplication1
     internal System.Windows.Forms.ToolStripMenuItem manualRadiusForPowerCalculationsToolStripMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem chooseResolutionToolStripMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem manualReferenceIndexToolStripMenuItem;
+    internal System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
     internal System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
-    internal System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem1;
     internal System.Windows.Forms.ToolStripMenuItem purchaseLicenseToolStripMenuItem;
     internal System.Windows.Forms.Button button_Propagate;
     internal System.Windows.Forms.TextBox textBox_Project_Name;

@@ -21,8 +21,8 @@ namespace WindowsFormsApplication1
       this.FileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.saveFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+      this.saveImagesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-      this.exitToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
       this.step1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.step2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.rectangularToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -33,7 +33,7 @@ namespace WindowsFormsApplication1
       this.taperedFiberToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.quadraticIndexToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.step3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-      this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+      this.gaussianToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.gaussian2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.FieldFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.calculatedModeForSingleCoreSIFToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -50,8 +50,8 @@ namespace WindowsFormsApplication1
       this.manualRadiusForPowerCalculationsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.chooseResolutionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.manualReferenceIndexToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+      this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-      this.helpToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
       this.purchaseLicenseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       button_Propagate = new System.Windows.Forms.Button();
       textBox_Project_Name = new System.Windows.Forms.TextBox();
@@ -231,8 +231,8 @@ namespace WindowsFormsApplication1
       this.FileToolStripMenuItem.DropDownItems.AddRange( new System.Windows.Forms.ToolStripItem[] {
             this.openToolStripMenuItem,
             this.saveFileToolStripMenuItem,
-            this.exitToolStripMenuItem,
-            this.exitToolStripMenuItem1} );
+            this.saveImagesToolStripMenuItem,
+            this.exitToolStripMenuItem} );
       this.FileToolStripMenuItem.Name = "FileToolStripMenuItem";
       this.FileToolStripMenuItem.Size = new System.Drawing.Size( 37, 20 );
       this.FileToolStripMenuItem.Text = "&File";
@@ -251,19 +251,19 @@ namespace WindowsFormsApplication1
       this.saveFileToolStripMenuItem.Text = "Save &Project";
       this.saveFileToolStripMenuItem.Click += new System.EventHandler( this.saveFileToolStripMenuItem_Click );
       // 
+      // saveImagesToolStripMenuItem
+      // 
+      this.saveImagesToolStripMenuItem.Name = "saveImagesToolStripMenuItem";
+      this.saveImagesToolStripMenuItem.Size = new System.Drawing.Size( 346, 22 );
+      this.saveImagesToolStripMenuItem.Text = "Save all &Images as BMP files using Same Base Name";
+      this.saveImagesToolStripMenuItem.Click += new System.EventHandler( this.Save_Images_ToolStripMenuItem_Click );
+      // 
       // exitToolStripMenuItem
       // 
       this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
       this.exitToolStripMenuItem.Size = new System.Drawing.Size( 346, 22 );
-      this.exitToolStripMenuItem.Text = "Save all &Images as BMP files using Same Base Name";
-      this.exitToolStripMenuItem.Click += new System.EventHandler( this.Save_Images_ToolStripMenuItem_Click );
-      // 
-      // exitToolStripMenuItem1
-      // 
-      this.exitToolStripMenuItem1.Name = "exitToolStripMenuItem1";
-      this.exitToolStripMenuItem1.Size = new System.Drawing.Size( 346, 22 );
-      this.exitToolStripMenuItem1.Text = "E&xit";
-      this.exitToolStripMenuItem1.Click += new System.EventHandler( this.exitToolStripMenuItem1_Click );
+      this.exitToolStripMenuItem.Text = "E&xit";
+      this.exitToolStripMenuItem.Click += new System.EventHandler( this.exitToolStripMenuItem_Click );
       // 
       // step1ToolStripMenuItem
       // 
@@ -339,7 +339,7 @@ namespace WindowsFormsApplication1
       // step3ToolStripMenuItem
       // 
       this.step3ToolStripMenuItem.DropDownItems.AddRange( new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
+            this.gaussianToolStripMenuItem,
             this.gaussian2ToolStripMenuItem,
             this.FieldFileToolStripMenuItem,
             this.calculatedModeForSingleCoreSIFToolStripMenuItem,
@@ -347,14 +347,14 @@ namespace WindowsFormsApplication1
       this.step3ToolStripMenuItem.Name = "step3ToolStripMenuItem";
       this.step3ToolStripMenuItem.Size = new System.Drawing.Size( 90, 20 );
       this.step3ToolStripMenuItem.Text = "Step &3 (Input)";
-      this.step3ToolStripMenuItem.Click += new System.EventHandler( this.step3ToolStripMenuItem_Click_1 );
+      this.step3ToolStripMenuItem.Click += new System.EventHandler( this.step3ToolStripMenuItem_Click );
       // 
-      // toolStripMenuItem1
+      // gaussianToolStripMenuItem
       // 
-      this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-      this.toolStripMenuItem1.Size = new System.Drawing.Size( 226, 22 );
-      this.toolStripMenuItem1.Text = "&Gaussian";
-      this.toolStripMenuItem1.Click += new System.EventHandler( this.GaussianToolStripMenuItem1_Click );
+      this.gaussianToolStripMenuItem.Name = "gaussianToolStripMenuItem";
+      this.gaussianToolStripMenuItem.Size = new System.Drawing.Size( 226, 22 );
+      this.gaussianToolStripMenuItem.Text = "&Gaussian";
+      this.gaussianToolStripMenuItem.Click += new System.EventHandler( this.gaussianToolStripMenuItem_Click );
       // 
       // gaussian2ToolStripMenuItem
       // 
@@ -400,8 +400,8 @@ namespace WindowsFormsApplication1
             this.step3ToolStripMenuItem,
             this.step4ToolStripMenuItem,
             this.toolStripMenuItem_Advanced_Options,
+            this.aboutToolStripMenuItem,
             this.helpToolStripMenuItem,
-            this.helpToolStripMenuItem1,
             this.purchaseLicenseToolStripMenuItem} );
       this.menuStrip1.Location = new System.Drawing.Point( 0, 0 );
       this.menuStrip1.Name = "menuStrip1";
@@ -489,19 +489,19 @@ namespace WindowsFormsApplication1
       this.manualReferenceIndexToolStripMenuItem.Text = "Manual Reference Index";
       this.manualReferenceIndexToolStripMenuItem.Click += new System.EventHandler( this.manualReferenceIndexToolStripMenuItem_Click );
       // 
+      // aboutToolStripMenuItem
+      // 
+      this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
+      this.aboutToolStripMenuItem.Size = new System.Drawing.Size( 52, 20 );
+      this.aboutToolStripMenuItem.Text = "&About";
+      this.aboutToolStripMenuItem.Click += new System.EventHandler( this.aboutToolStripMenuItem_Click );
+      // 
       // helpToolStripMenuItem
       // 
       this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
-      this.helpToolStripMenuItem.Size = new System.Drawing.Size( 52, 20 );
-      this.helpToolStripMenuItem.Text = "&About";
+      this.helpToolStripMenuItem.Size = new System.Drawing.Size( 44, 20 );
+      this.helpToolStripMenuItem.Text = "&Help";
       this.helpToolStripMenuItem.Click += new System.EventHandler( this.helpToolStripMenuItem_Click );
-      // 
-      // helpToolStripMenuItem1
-      // 
-      this.helpToolStripMenuItem1.Name = "helpToolStripMenuItem1";
-      this.helpToolStripMenuItem1.Size = new System.Drawing.Size( 44, 20 );
-      this.helpToolStripMenuItem1.Text = "&Help";
-      this.helpToolStripMenuItem1.Click += new System.EventHandler( this.helpToolStripMenuItem1_Click );
       // 
       // purchaseLicenseToolStripMenuItem
       // 
@@ -543,7 +543,7 @@ namespace WindowsFormsApplication1
       PictureBox1.Size = new System.Drawing.Size( 201, 201 );
       PictureBox1.TabIndex = 22;
       PictureBox1.TabStop = false;
-      PictureBox1.DoubleClick += new System.EventHandler( this.imageBox1_DoubleClick );
+      PictureBox1.DoubleClick += new System.EventHandler( this.PictureBox1_DoubleClick );
       // 
       // PictureBox2
       // 
@@ -555,7 +555,7 @@ namespace WindowsFormsApplication1
       PictureBox2.Size = new System.Drawing.Size( 201, 201 );
       PictureBox2.TabIndex = 23;
       PictureBox2.TabStop = false;
-      PictureBox2.DoubleClick += new System.EventHandler( this.imageBox2_DoubleClick );
+      PictureBox2.DoubleClick += new System.EventHandler( this.PictureBox2_DoubleClick );
       // 
       // PictureBox3
       // 
@@ -567,7 +567,7 @@ namespace WindowsFormsApplication1
       PictureBox3.Size = new System.Drawing.Size( 201, 201 );
       PictureBox3.TabIndex = 24;
       PictureBox3.TabStop = false;
-      PictureBox3.DoubleClick += new System.EventHandler( this.imageBox3_DoubleClick );
+      PictureBox3.DoubleClick += new System.EventHandler( this.PictureBox3_DoubleClick );
       // 
       // PictureBox4
       // 
@@ -579,7 +579,7 @@ namespace WindowsFormsApplication1
       PictureBox4.Size = new System.Drawing.Size( 201, 201 );
       PictureBox4.TabIndex = 25;
       PictureBox4.TabStop = false;
-      PictureBox4.DoubleClick += new System.EventHandler( this.imageBox4_DoubleClick );
+      PictureBox4.DoubleClick += new System.EventHandler( this.PictureBox4_DoubleClick );
       PictureBox4.MouseClick += new System.Windows.Forms.MouseEventHandler( this.PictureBox4_MouseClick );
       // 
       // radioButton1

@@ -98,8 +98,7 @@ namespace WindowsFormsApplication1
                 MessageBox.Show(PauseAPMessage, Notice);
             else
             {
-                bool isOnAlready = false;
-                if (Imag_Z) isOnAlready = true;
+                bool isOnAlready = Imag_Z;
                 Imaginary_Z imaginary_Z = new Imaginary_Z(Imag_Z, ImagZStepIncrement);
                 if (imaginary_Z.ShowDialog() == DialogResult.OK)
                 {
@@ -191,7 +190,7 @@ namespace WindowsFormsApplication1
                         OutputPower = MM.PowerInCylBeam(ref OutputField, RadialVector[1], Max_Rad_for_Power) / (2 * Impedance);
                         InputPower = MM.PowerInCylBeam(ref InputField, RadialVector[1], Max_Rad_for_Power) / (2 * Impedance);
                         displayPowerAndPeakI();
-                        displayAndCaculateGain();
+                        displayAndCalculateGain();
                     }
                     catch (FormatException fex)
                     {
@@ -293,7 +292,7 @@ namespace WindowsFormsApplication1
             button_Propagate.Enabled = true;
         }
 
-        private void helpToolStripMenuItem_Click(object sender, EventArgs e)
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             MessageBox.Show("This scalar Harmonic-expansion Wave-optics Propagator for waveguides (HeWoP-W), " + 
                 "Version 2.8.0.4, was written by " + 
@@ -304,7 +303,7 @@ namespace WindowsFormsApplication1
                 "The manual is available on the web at www.optics.example.");
         }
 
-        private void helpToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
             MessageBox.Show("The manual for this software is available on the web at www.optics.example.");
         }
@@ -454,7 +453,7 @@ namespace WindowsFormsApplication1
                             }
                             else if (AutoPropagate)
                             {
-                                MM.Equals(ref InputField, ref TempInputField);
+                                MM.Copy(ref InputField, ref TempInputField);
                             }
                             DrawOutputImage(true); DrawInputImage();
                             enableButtons();
@@ -684,7 +683,7 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private void exitToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }

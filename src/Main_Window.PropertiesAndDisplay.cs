@@ -608,7 +608,7 @@ namespace WindowsFormsApplication1
                     calculateOnAxisISteps();
                     // Order matters: the first input's peak and power are saved before InputField
                     // is overwritten, and the gain is later shown against them.
-                    MM.Equals(ref OutputField, ref InputField);
+                    MM.Copy(ref OutputField, ref InputField);
                     if (resetAcc_Z)
                     {
                         Acc_Z = 0;
@@ -639,22 +639,22 @@ namespace WindowsFormsApplication1
         // ANY THINGS WITH THE IMAGE BOXES
         //----------------------------------------------------------
 
-        private void imageBox1_DoubleClick(object sender, EventArgs e)
+        private void PictureBox1_DoubleClick(object sender, EventArgs e)
         {
             DI.saveImageBPM(PictureBox1.Image);
         }
 
-        private void imageBox2_DoubleClick(object sender, EventArgs e)
+        private void PictureBox2_DoubleClick(object sender, EventArgs e)
         {
             DI.saveImageBPM(PictureBox2.Image);
         }
 
-        private void imageBox3_DoubleClick(object sender, EventArgs e)
+        private void PictureBox3_DoubleClick(object sender, EventArgs e)
         {
             DI.saveImageBPM(PictureBox3.Image);
         }
 
-        private void imageBox4_DoubleClick(object sender, EventArgs e)
+        private void PictureBox4_DoubleClick(object sender, EventArgs e)
         {
             DI.saveImageBPM(PictureBox4.Image);
         }
@@ -681,7 +681,7 @@ namespace WindowsFormsApplication1
             button_Reset.Enabled = false;
         }
 
-        private void displayAndCaculateGain()
+        private void displayAndCalculateGain()
         {
             // In chained runs the gain is measured against the very first input, not the current
             // one. A zero reference leaves the gain blank instead of showing -infinity.
@@ -1010,7 +1010,7 @@ namespace WindowsFormsApplication1
                 radioButton_Auto_No.Checked = true;
             }
             displayPowerAndPeakI();
-            displayAndCaculateGain();
+            displayAndCalculateGain();
             label_Manual_Radius.Visible = ManualPowerRadius;
             DisplayTaperedFiberInfo();
 
@@ -1039,8 +1039,8 @@ namespace WindowsFormsApplication1
 
                     // InputField is reset from the saved original input, which is then copied into
                     // OutputField as well, so the chain restarts from the original beam.
-                    MM.Equals(ref TempInputField, ref InputField); // restore original input.
-                    MM.Equals(ref InputField, ref OutputField);    // copy it into OutputField too
+                    MM.Copy(ref TempInputField, ref InputField); // restore original input.
+                    MM.Copy(ref InputField, ref OutputField);    // copy it into OutputField too
                     // Q depends on the input's angular content, so it has to be recomputed after
                     // the input changes.
                     Q = CalculateQ(); // Redetermine Q after the new input has been assigned
@@ -1082,7 +1082,7 @@ namespace WindowsFormsApplication1
             // input is propagated once.
             if (InputType == CurrentOutput && !MM.IsZero(ref OutputField))
             {  // Whether or not the previous output is to be used for input
-                MM.Equals(ref OutputField, ref InputField); //Set InputFiedl equal to OutputField
+                MM.Copy(ref OutputField, ref InputField); //Set InputFiedl equal to OutputField
                 DrawInputImage();
             }
 

@@ -214,7 +214,7 @@ namespace WindowsFormsApplication1
                     addModeField(modes[Mode_to_Propagate2]);
                 AdjustInputPowerLevel();
             }
-            MM.Equals(ref InputField, ref TempInputField);
+            MM.Copy(ref InputField, ref TempInputField);
         }
 
         /// <summary>

@@ -307,7 +307,7 @@ namespace WindowsFormsApplication1
 						this.button_Pause.Enabled = true;
 						
 						this.
-							displayAndCaculateGain();
+							displayAndCalculateGain();
 						
 						if(NI2 || GS2)
 						{
@@ -608,8 +608,8 @@ namespace WindowsFormsApplication1
 					
 					if(NI2 || GS2)
 					{
-						MM.Equals(ref TempInputField, ref InputField);
-						MM.Equals(ref InputField, ref OutputField);
+						MM.Copy(ref TempInputField, ref InputField);
+						MM.Copy(ref InputField, ref OutputField);
 						Q = CalculateQ();
 						DrawInputImage();
 						Acc_Z = 0;
@@ -617,7 +617,7 @@ namespace WindowsFormsApplication1
 				}
 				
 				button_Pause.Text = "Pause";
-				this.displayAndCaculateGain();
+				this.displayAndCalculateGain();
 				// Nonlinear index and gain are cleared so that the first pass of the new run is
 				// linear until an intensity is available.
 				MM.Initialize(ref IndexMatrix2, 0.0);

@@ -308,7 +308,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// Only colours the menu item; it opens no dialog.
         /// </summary>
-        private void step3ToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void step3ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             step3ToolStripMenuItem.BackColor = Color.DarkGray;
         }
@@ -317,7 +317,7 @@ namespace WindowsFormsApplication1
         /// Menu handler for one or more Gaussian input beams. The count is limited to 1, 4, 6, 9 or
         /// 16.
         /// </summary>
-        private void GaussianToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void gaussianToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (AutoPropagate)
             {

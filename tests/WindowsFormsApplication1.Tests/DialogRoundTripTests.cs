@@ -21,7 +21,7 @@ namespace WindowsFormsApplication1.Tests
         Main_Window w = ui.Window;
         ToolStripMenuItem[] items = { w.step1ToolStripMenuItem, w.rectangularToolStripMenuItem, w.concentricToolStripMenuItem,
           w.segmentedHexToolStripMenuItem, w.taperedFiberToolStripMenuItem, w.quadraticIndexToolStripMenuItem,
-          w.hexagonalToolStripMenuItem, w.circularToolStripMenuItem, w.toolStripMenuItem1, w.gaussian2ToolStripMenuItem,
+          w.hexagonalToolStripMenuItem, w.circularToolStripMenuItem, w.gaussianToolStripMenuItem, w.gaussian2ToolStripMenuItem,
           w.calculatedModeForSingleCoreSIFToolStripMenuItem, w.step4ToolStripMenuItem, w.manualQSelectionToolStripMenuItem,
           w.manualRadiusForPowerCalculationsToolStripMenuItem };
         Func<string> save = () =>

@@ -96,7 +96,7 @@ namespace WindowsFormsApplication1.Tests
       Ui.Run( ui =>
       {
         ui.Propagate();
-        ui.ThenFile( Path.Combine( dir, "run" ) ).Click( ui.Window.exitToolStripMenuItem );
+        ui.ThenFile( Path.Combine( dir, "run" ) ).Click( ui.Window.saveImagesToolStripMenuItem );
         foreach ( string part in new[] { "_Index", "_Gain", "_Input", "_Output" } )
           Assert.True( new FileInfo( Path.Combine( dir, "run" + part + ".bmp" ) ).Length > 0 );
       } );
@@ -111,11 +111,11 @@ namespace WindowsFormsApplication1.Tests
         ui.Then<Propagate>( d => d.textBox_Prop_Distance.Text = "2e-4" ).Click( w.step4ToolStripMenuItem );
         ui.Propagate();
         ui.MessageAnswer = DialogResult.No;
-        ui.Click( w.exitToolStripMenuItem1 );
+        ui.Click( w.exitToolStripMenuItem );
         Assert.Contains( ui.Messages, m => m.StartsWith( "Confirm" ) );
         Assert.True( w.Visible );
         ui.MessageAnswer = DialogResult.Yes;
-        ui.Click( w.exitToolStripMenuItem1 );
+        ui.Click( w.exitToolStripMenuItem );
         Assert.False( w.Visible );
       } );
     }

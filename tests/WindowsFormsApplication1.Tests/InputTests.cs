@@ -41,7 +41,7 @@ namespace WindowsFormsApplication1.Tests
       Ui.Run( ui =>
       {
         ui.Then<Gaussian_Input>( d => { d.radioButton_4.Checked = true; d.textBox_Spacing.Text = "10e-6"; d.textBox_waist_radius.Text = "2e-6"; } )
-          .Click( ui.Window.toolStripMenuItem1 );
+          .Click( ui.Window.gaussianToolStripMenuItem );
         Main_Window w = ui.Window;
         Assert.Equal( 4, w.NumberOfGaussians );
         double corner = Irradiance( w, 5e-6, 5e-6 );
@@ -51,7 +51,7 @@ namespace WindowsFormsApplication1.Tests
         ui.Propagate();
 
         ui.Then<Gaussian_Input>( d => { d.radioButton_4.Checked = false; d.textBox_Tilt_Relative_to_z_axis.Text = "0.01"; } )
-          .Click( w.toolStripMenuItem1 );
+          .Click( w.gaussianToolStripMenuItem );
         Assert.Equal( 4, w.NumberOfGaussians );
         Assert.NotEqual( 0, w.InputField[50, 0].Im );
       } );
@@ -125,7 +125,7 @@ namespace WindowsFormsApplication1.Tests
         Main_Window w = ui.Window;
         ui.ThenFile( Path.Combine( dir, "beam.txt" ) ).Click( w.saveFileToolStripMenuItem );
         ComplexNumber saved = w.InputField[0, 0];
-        ui.Then<Gaussian_Input>( d => d.textBox_x_axis_waist_shift.Text = "5e-6" ).Click( w.toolStripMenuItem1 );
+        ui.Then<Gaussian_Input>( d => d.textBox_x_axis_waist_shift.Text = "5e-6" ).Click( w.gaussianToolStripMenuItem );
         Assert.NotEqual( saved, w.InputField[0, 0] );
 
         ui.ThenFile( Path.Combine( dir, "beam.igx" ) ).Click( w.FieldFileToolStripMenuItem );

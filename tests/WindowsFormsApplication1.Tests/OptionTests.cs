@@ -42,7 +42,7 @@ namespace WindowsFormsApplication1.Tests
         ui.Then<ManualQ>( d => { d.radioButton_QYes.Checked = true; d.numericUpDown_Q.Value = 10; } ).Click( w.manualQSelectionToolStripMenuItem );
         Assert.Equal( "10", w.label_Q.Text );
         Assert.True( w.label_MQ.Visible );
-        ui.Then<Gaussian_Input>( d => { } ).Click( w.toolStripMenuItem1 );
+        ui.Then<Gaussian_Input>( d => { } ).Click( w.gaussianToolStripMenuItem );
         Assert.Equal( 10, w.Q );
         ui.Propagate();
 
@@ -94,7 +94,7 @@ namespace WindowsFormsApplication1.Tests
     {
       Ui.Run( ui =>
       {
-        ui.Click( ui.Window.helpToolStripMenuItem ).Click( ui.Window.helpToolStripMenuItem1 );
+        ui.Click( ui.Window.aboutToolStripMenuItem ).Click( ui.Window.helpToolStripMenuItem );
         Assert.Equal( 2, ui.Messages.Count );
         Assert.Contains( "Version", ui.Messages[0] );
         Assert.Contains( "manual", ui.Messages[1] );
