@@ -544,40 +544,34 @@ namespace WindowsFormsApplication1
                 // Ring radii and ring counts start at index 1, while core radius, index and gain
                 // start at index 0, covering Core_Rings+1 entries. readData reads only one index
                 // digit, so counts above 9 cannot be read back.
-                int i = 1;
-                for (; i <= Core_Rings; i++)
+                for (int i = 1; i <= Core_Rings; i++)
                 {
                     sw.WriteLine("Core_Ring_Radius_{0}: {1}", i.ToString(), Core_Ring_Radius[i].ToString());
                 }
 
-                i = 0;
-                for (; i <= Core_Rings; i++)
+                for (int i = 0; i <= Core_Rings; i++)
                 {
                     sw.WriteLine("Core_Radius_{0}: {1}", i.ToString(), Core_Radius[i].ToString());
                 }
 
-                i = 0;
-                for (; i <= Core_Rings; i++)
+                for (int i = 0; i <= Core_Rings; i++)
                 {
                     sw.WriteLine("Core_Index_{0}: {1}", i.ToString(), Core_Index[i].ToString());
                 }
 
-                i = 0;
-                for (; i <= Core_Rings; i++)
+                for (int i = 0; i <= Core_Rings; i++)
                 {
                     sw.WriteLine("Core_Gain_{0}: {1}", i.ToString(), Core_Gain[i].ToString());
                 }
 
-                i = 1;
-                for (; i <= Core_Rings; i++)
+                for (int i = 1; i <= Core_Rings; i++)
                 {
                     sw.WriteLine("Cores_in_Ring_{0}: {1}", i.ToString(), Cores_in_Ring[i].ToString());
                 }
 
                 // The segmented hex layout always writes 19 entries. The zero padding gives the
                 // two-digit index that readData expects.
-                i = 0;
-                for (; i < 19; i++)
+                for (int i = 0; i < 19; i++)
                 {
                     if (i < 10)
                         sw.WriteLine("Segment_Index_0{0}: {1}", i.ToString(), Seg_HexCoreIndex[i].ToString());
@@ -585,8 +579,7 @@ namespace WindowsFormsApplication1
                         sw.WriteLine("Segment_Index_{0}: {1}", i.ToString(), Seg_HexCoreIndex[i].ToString());
                 }
 
-                i = 0;
-                for (; i < 19; i++)
+                for (int i = 0; i < 19; i++)
                 {
                     if (i < 10)
                         sw.WriteLine("Segment_Gain_0{0}: {1}", i.ToString(), Seg_HexCoreGain[i].ToString());
@@ -596,34 +589,28 @@ namespace WindowsFormsApplication1
 
                 // Six Gaussian slots are always written, numbered 0 to 5, whatever
                 // NumberOfGaussians is.
-                i = 0;
-                for (; i < 6; i++)
+                for (int i = 0; i < 6; i++)
                 {
                     sw.WriteLine("Waist_Radius2_{0}: {1}", i.ToString(), Waist_Radius2[i].ToString());
                 }
 
-                i = 0;
-                for (; i < 6; i++)
+                for (int i = 0; i < 6; i++)
                 {
                     sw.WriteLine("Waist_Location2_{0}: {1}", i.ToString(), Waist_Location2[i].ToString());
                 }
-                i = 0;
-                for (; i < 6; i++)
+                for (int i = 0; i < 6; i++)
                 {
                     sw.WriteLine("X_Offset2_{0}: {1}", i.ToString(), X_Offset2[i].ToString());
                 }
-                i = 0;
-                for (; i < 6; i++)
+                for (int i = 0; i < 6; i++)
                 {
                     sw.WriteLine("Y_Offset2_{0}: {1}", i.ToString(), Y_Offset2[i].ToString());
                 }
-                i = 0;
-                for (; i < 6; i++)
+                for (int i = 0; i < 6; i++)
                 {
                     sw.WriteLine("GaussianPhase2_{0}: {1}", i.ToString(), GaussianPhase2[i].ToString());
                 }
-                i = 0;
-                for (; i < 6; i++)
+                for (int i = 0; i < 6; i++)
                 {
                     sw.WriteLine("GaussianRelPwr2_{0}: {1}", i.ToString(), GaussianRelPwr2[i].ToString());
                 }

@@ -599,10 +599,9 @@ namespace WindowsFormsApplication1
                         Core_Rings = System.Convert.ToInt32(form.numericUpDown_Rings.Value);
                         Pitch = Double.Parse(form.textBox_Pitch.Text);
                         Core_Radius[0] = Double.Parse(form.textBox_Radius_of_Cores_Ring_0.Text);
-                        int i = 1;
                         // In the hex layout every ring past the centre shares one core radius.
                         // Only entries 1 to Core_Rings are filled.
-                        for (; i <= Core_Rings; i++) Core_Radius[i] = Double.Parse(form.textBox_radius_of_remaining_cores.Text);
+                        for (int i = 1; i <= Core_Rings; i++) Core_Radius[i] = Double.Parse(form.textBox_radius_of_remaining_cores.Text);
                         Core_Index[0] = Double.Parse(form.textBox_Ref_Index_Ring_0.Text);
                         Core_Index[1] = Double.Parse(form.textBox_Ref_Index_Ring_1.Text);
                         Core_Index[2] = Double.Parse(form.textBox_Ref_Index_Ring_2.Text);
@@ -623,8 +622,7 @@ namespace WindowsFormsApplication1
                         // that differs. For example, with 3 rings where rings 3 and 2 match the
                         // cladding, Core_Rings becomes 1.
                         int tmpRings = Core_Rings;
-                        i = Core_Rings;
-                        for (; i > 0; i--)
+                        for (int i = Core_Rings; i > 0; i--)
                             if ((Core_Index[i] == Silica_Index.Re) && (i == tmpRings)) tmpRings--;
                         Core_Rings = tmpRings;
                         // Neighbouring cores must not overlap, so the pitch has to be at least one
