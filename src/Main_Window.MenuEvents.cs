@@ -80,7 +80,7 @@ namespace WindowsFormsApplication1
             {
                 if (isPCF() && !isLeaky())
                 {
-                    PCF_Plots pcf_Plots = new PCF_Plots(Silica_Index.Re, Core_Radius[1], Pitch, coreRadius());
+                    PCF_Plots pcf_Plots = new PCF_Plots(Silica_Index.Re, Core_Radius[1], Pitch, effectiveCoreRadius());
                     if (pcf_Plots.ShowDialog() == DialogResult.OK)
                     {
                     }
@@ -132,7 +132,7 @@ namespace WindowsFormsApplication1
                                     "a long time to see multiple modes.", Warning);
                             if (!ManualRefIndex) findRefIndex();
                             InputType = Gaussian;
-                            Waist_Radius = coreRadius(); Waist_Location = 0;
+                            Waist_Radius = effectiveCoreRadius(); Waist_Location = 0;
                             X_Offset = 0; Y_Offset = 0; Tilt_Angle_X = 0; Tilt_Angle_Z = 0;
                             this.Cursor = Cursors.WaitCursor;
                             gaussianField(Waist_Radius, Waist_Location, X_Offset, Y_Offset, 1, 0.0, false);
@@ -422,7 +422,7 @@ namespace WindowsFormsApplication1
                             Nz = Convert.ToInt32(Math.Truncate((Z + 1e-10) / Delta_z));  // Just to be safe.
                             calculateOnAxisISteps();
                             generateGainAndIndexFiles();
-                            CalculateNAandV(coreIndex(), clad_index(), coreRadius());
+                            CalculateNAandV(coreIndex(), clad_index(), effectiveCoreRadius());
                             DrawGainIndexImages();
 
                             if (File.Exists(tempFileName + ".pgx"))

@@ -351,8 +351,8 @@ namespace WindowsFormsApplication1
 
         private void GetModes()
         {
-            CalculateNAandV(coreIndex(), clad_index(), coreRadius());
-            modes = MC.findFiberModes(Wavelength, MaxModes, coreIndex(), coreRadius(), V);
+            CalculateNAandV(coreIndex(), clad_index(), effectiveCoreRadius());
+            modes = MC.findFiberModes(Wavelength, MaxModes, coreIndex(), effectiveCoreRadius(), V);
             // For these fibers only mode 0 is kept. Zeroing Beta and L marks the higher entries as
             // empty while leaving the array at MaxModes entries.
             if (isPCF() || isMCF())
@@ -489,7 +489,7 @@ namespace WindowsFormsApplication1
             return SegRingIndex;
         }
 
-        private double coreRadius() // Misleading name... this actually returns a max radius for the CP calculator
+        private double effectiveCoreRadius() // the effective core radius, a max radius for the CP calculator
         {
             double r = Core_Radius[0]; // Default
 
@@ -577,11 +577,11 @@ namespace WindowsFormsApplication1
             }
             else if (isMCF())
             {
-                double a = coreRadius();
+                double a = effectiveCoreRadius();
                 double V = Veff();
                 double k = 2 * Math.PI / Wavelength;
                 // Inverts V = k*a*sqrt(n^2 - ns^2) to get the single-core index that would give
-                // the same Veff over the radius from coreRadius().
+                // the same Veff over the radius from effectiveCoreRadius().
                 retVal = Math.Sqrt(Math.Pow(V / (k * a), 2) + Math.Pow(Silica_Index.Re, 2));
             }
             return retVal;
@@ -898,7 +898,7 @@ namespace WindowsFormsApplication1
                 label_ECR.Visible = true;
                 label_effective_core_radius.Visible = true;
 
-                label_effective_core_radius.Text = String.Format("{0:0.00E0}", coreRadius());
+                label_effective_core_radius.Text = String.Format("{0:0.00E0}", effectiveCoreRadius());
             }
             else
             {
@@ -967,7 +967,7 @@ namespace WindowsFormsApplication1
 
                 var NAvalue = MC.findNAforPCF(Silica_Index.Re, nfsm);
                 label_NA.Text = String.Format("{0:0.000}", NAvalue);
-                var Vvalue = MC.findVforPCF(Wavelength, coreRadius(), NAvalue);
+                var Vvalue = MC.findVforPCF(Wavelength, effectiveCoreRadius(), NAvalue);
                 label_V.Text = String.Format("{0:0.000}", Vvalue);
                 label_NormalizeWavelength.Text = String.Format("{0:0.000}", Pitch / Wavelength);
             }

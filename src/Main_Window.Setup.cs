@@ -223,7 +223,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void addModeField(Mode mode)
         {
-            double k = 2 * Math.PI / Wavelength, a = coreRadius(), nCore = coreIndex(), nClad = clad_index();
+            double k = 2 * Math.PI / Wavelength, a = effectiveCoreRadius(), nCore = coreIndex(), nClad = clad_index();
             double u = a * Math.Sqrt(k * k * nCore * nCore - mode.Beta * mode.Beta);
             double w = a * Math.Sqrt(mode.Beta * mode.Beta - k * k * nClad * nClad);
             for (int i = 0; i < RadialVectorLen; i++)
@@ -260,7 +260,7 @@ namespace WindowsFormsApplication1
         private void DrawImages()
         {
             generateGainAndIndexFiles();
-            CalculateNAandV(coreIndex(), clad_index(), coreRadius());
+            CalculateNAandV(coreIndex(), clad_index(), effectiveCoreRadius());
             DrawGainIndexImages();
             generateInputField();
             Q = CalculateQ();

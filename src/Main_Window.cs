@@ -104,7 +104,7 @@ namespace WindowsFormsApplication1
                     // them, then images, then the input field, and finally Q, which is computed
                     // from that input.
                     generateGainAndIndexFiles();
-                    CalculateNAandV(coreIndex(), clad_index(), coreRadius());
+                    CalculateNAandV(coreIndex(), clad_index(), effectiveCoreRadius());
                     DrawGainIndexImages();
                     generateInputField();
                     Q = CalculateQ();
@@ -210,7 +210,7 @@ namespace WindowsFormsApplication1
                     TaperedFiber = true;
                     this.Cursor = Cursors.WaitCursor;
                     generateGainAndIndexFiles();
-                    CalculateNAandV(coreIndex(), clad_index(), coreRadius());
+                    CalculateNAandV(coreIndex(), clad_index(), effectiveCoreRadius());
                     DrawGainIndexImages();
                     generateInputField();
                     Q = CalculateQ();
@@ -568,7 +568,7 @@ namespace WindowsFormsApplication1
             {
                 button_Propagate.Enabled = false;
                 SIF_Mode_Input ask = new SIF_Mode_Input(Mode_to_Propagate, Mode_to_Propagate2,
-                    NA, V, coreIndex(), Silica_Index.Re, coreRadius(), Wavelength,
+                    NA, V, coreIndex(), Silica_Index.Re, effectiveCoreRadius(), Wavelength,
                     RadialVector, isPCF(), isSPCF(), isMCF(), isLeaky(), AngleVector, Max_Radius, Impedance, Power, CD);
                 if (ask.ShowDialog() == DialogResult.OK)
                 {

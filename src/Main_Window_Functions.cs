@@ -373,7 +373,7 @@ namespace WindowsFormsApplication1
                         CreateRadialVector();
 
                         generateGainAndIndexFiles();
-                        CalculateNAandV(coreIndex(), clad_index(), coreRadius());
+                        CalculateNAandV(coreIndex(), clad_index(), effectiveCoreRadius());
                         DrawGainIndexImages();
                         generateInputField();
                         // Q is recomputed after the new input field exists. The old output is then
@@ -548,7 +548,7 @@ namespace WindowsFormsApplication1
                         this.Cursor = Cursors.WaitCursor;
 
                         generateGainAndIndexFiles();
-                        CalculateNAandV(coreIndex(), clad_index(), coreRadius());
+                        CalculateNAandV(coreIndex(), clad_index(), effectiveCoreRadius());
                         DrawGainIndexImages();
 
                         generateInputField();
@@ -637,7 +637,7 @@ namespace WindowsFormsApplication1
                         this.Cursor = Cursors.WaitCursor;
 
                         generateGainAndIndexFiles();
-                        CalculateNAandV(coreIndex(), clad_index(), coreRadius());
+                        CalculateNAandV(coreIndex(), clad_index(), effectiveCoreRadius());
                         DrawGainIndexImages();
 
                         generateInputField();
@@ -725,7 +725,7 @@ namespace WindowsFormsApplication1
                         this.Cursor = Cursors.WaitCursor;
 
                         generateGainAndIndexFiles();
-                        CalculateNAandV(coreIndex(), clad_index(), coreRadius());
+                        CalculateNAandV(coreIndex(), clad_index(), effectiveCoreRadius());
                         DrawGainIndexImages();
 
                         generateInputField();
